@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public partial class AnalyticsGamePhase : MonoBehaviour 
+{
+	/// <summary>
+	/// Names of game phases used as analytics parameters.
+	/// </summary>
+	public enum GamePhase
+	{
+		Main_Menu_Screens,
+		On_Mission,
+		End_Mission_Screens,
+		Pause_Screens
+	}
+	
+	private static GamePhase currentPhase = GamePhase.Main_Menu_Screens;
+
+	private static string currentPhaseString;
+
+	/// <summary>
+	/// Static and instance setters share the same static phase.
+	/// </summary>
+	public static void SetNewPhaseStatic(AnalyticsGamePhase.GamePhase newPhase)
+	{
+		currentPhase = newPhase;
+		UpdateString();
+	}
+	
+	public void SetNewPhase(AnalyticsGamePhase.GamePhase newPhase)
+	{
+		currentPhase = newPhase;
+		UpdateString();
+	}
+}

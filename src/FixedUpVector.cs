@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Uses LateUpdate so it runs after the Update calls in the same frame.
+/// </summary>
+public class FixedUpVector : MonoBehaviour
+{
+	private void LateUpdate()
+	{
+	}
+}

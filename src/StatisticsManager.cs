@@ -1,0 +1,79 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public class StatisticsManager : MonoBehaviour
+{
+	public enum StatID{
+		None,			// Not in use
+		BodyCount,
+		RankXP,
+		TotalShots,
+		TotalHits
+	}
+
+	private const string ID_COUNTER	= "ID_COUNTER";
+	private const string ID_STATS_MANAGER_END = "ID_STATS_MANAGER_END";
+	private static StatisticsManager instance;
+
+	public StatCounter[] stats;
+
+	private Dictionary<StatID, StatCounter> intStatMap;
+
+	private bool debugSave			= false;
+
+	private string saveFileName		= "stats_manager.save";
+	private ulong	loadedCRC;
+
+	// Statically initialised, save locations
+	void Start()
+	{
+		// for the save and the debug save
+	#if DISABLE_WIPE
+		debugSave		= false;
+	#endif
+
+	}
+
+	void OnDestroy(){
+	}
+
+	// Save Counters
+	public void Save( string playerID, string deviceID, bool playerIDAuthenticed )
+	{
+
+
+	}
+
+	// Load in values from the load buffer json
+	public void Load( string playerID, string deviceID, bool playerIDAuthenticed )
+	{
+		SaveLoad.LoadResult result	= SaveLoad.LoadCRCWithBackup( saveFileName, out loadedCRC, ID_STATS_MANAGER_END );
+
+		if ( result == SaveLoad.LoadResult.LoadSuccess ){
+			InfoBox.Log("stats", "stats loaded with CRC " + loadedCRC );
+
+
+			
+
+		} else {
+			InfoBox.Log("stats", "stats load failed" );
+			
+		}
+	}
+	
+	// Load data.. just force the counter into the highest possibility
+	public void LoadMerge( string playerID, string deviceID, bool playerIDAuthenticed )
+	{
+
+		
+		Save(playerID, deviceID, playerIDAuthenticed);
+	}
+
+	public void AttemptLoadMerge( string playerID, string deviceID, bool playerIDAuthenticed, bool mergeLoad ){
+
+	}
+
+	public void DeleteSaveData( string playerID, string deviceID, bool playerIDAuthenticed ){
+		SaveLoad.WipeData( saveFileName, true );
+	}
+}

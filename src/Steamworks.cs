@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// MonoBehaviour with no members.
+/// </summary>
+public class Steamworks : MonoBehaviour {
+}
