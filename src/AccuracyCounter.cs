@@ -26,7 +26,6 @@ public class AccuracyCounter : MonoBehaviour
 			// Zero shots gives zero accuracy rather than a division by zero.
 			if (totalShots.Current > 0)
 			{
-				// If Current is an integer this is integer division, which yields only 0 or 1.
 				accuracy.SetAndSaveValue(totalHits.Current / totalShots.Current);
 			}
 			else

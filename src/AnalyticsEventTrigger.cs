@@ -47,7 +47,7 @@ public class AnalyticsEventTrigger : MonoBehaviour
 		// trackEquippedItems runs after that check, so it overrides a game phase value.
 		if(trackEquippedItems)
 		{
-			newParameter1 = Equipping.GetEquippedHelmetKevlarString();
+			newParameter1 = Equipment.GetEquippedHelmetKevlarString();
 		}
 		
 		AnalyticsManager.OnEvent(eventName, eventValue, eventDetail, newParameter1);

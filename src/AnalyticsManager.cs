@@ -17,12 +17,35 @@ public class AnalyticsManager : MonoBehaviour
 	
 	void Awake()
 	{
+		instance = this;
+#if UNITY_IPHONE
+		analytics = new AnalyticsiOS();
+#else
+		analytics = new AnalyticsStub();
+#endif
+		StartSession();
 	}
 	
 	void StartSession()
 	{
+		analytics.OnStartSession(Application.version);
 	}
 	
+	public static void OnEvent(string eventName, string eventValue, string eventDetail)
+	{
+		OnEvent(eventName, eventValue, eventDetail, "");
+	}
+	
+	public static void OnEvent(string eventName, string eventValue, string eventDetail, string parameter)
+	{
+		analytics.OnEvent(eventName, eventValue, eventDetail, parameter);
+	}
+	
+	public static void OnPageView(string eventValue, string eventDetail, string parameter)
+	{
+		analytics.OnPageView(eventValue, eventDetail, parameter);
+	}
+
 	/// <summary>
 	/// These static wrappers have empty bodies and send nothing.
 	/// </summary>

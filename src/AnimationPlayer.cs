@@ -51,7 +51,7 @@ public class AnimationPlayer : MonoBehaviour
 	
 	public void StopAnimation(AnimationClip clip)
 	{
-		
+		animationNode.Stop(clip.name);
 	}
 
 	public void StopAnimations()

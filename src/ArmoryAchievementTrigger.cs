@@ -13,14 +13,14 @@ public class ArmoryAchievementTrigger : MonoBehaviour
 	
 	void Awake()
 	{
-		Equipping.onEquippedPrefabChanged += OnEquippedPrefabChanged;
+		Equipment.onEquippedPrefabChanged += OnEquippedPrefabChanged;
 	}
 	
 	void OnDestroy()
 	{
 		// Unsubscribes here because the event is static and would otherwise keep the object
 		// referenced.
-		Equipping.onEquippedPrefabChanged -= OnEquippedPrefabChanged;
+		Equipment.onEquippedPrefabChanged -= OnEquippedPrefabChanged;
 	}
 	
 	private void OnEquippedPrefabChanged(Equipment equipment)

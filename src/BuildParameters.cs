@@ -34,7 +34,8 @@ public class BuildParameters : MonoBehaviour {
         content = contentSetting;
         quality = qualitySetting;
         debugConfig = debugConfigSetting;
-		
+        RestrictionSettings.currentRestrictions = new Restrictions(platform, content, quality, debugConfig);
+
 	}
 	
 	

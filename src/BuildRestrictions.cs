@@ -27,9 +27,11 @@ public class BuildRestrictions : MonoBehaviour
 	public class LocalScalePerRestriction
 	{
 		public Restrictions restrictions;
+		public Vector3 localScale;
 		public LocalScalePerRestriction(Restrictions _restrictions, Vector3 _localScale)
 		{
 			restrictions = _restrictions;
+			localScale = _localScale;
 		}
 	}
 
@@ -48,10 +50,12 @@ public class BuildRestrictions : MonoBehaviour
 	public class LocalPositionPerRestriction
 	{
 		public Restrictions restrictions;
+		public Vector3 localPosition;
 		
 		public LocalPositionPerRestriction(Restrictions _restrictions, Vector3 _localPosition)
 		{
 			restrictions = _restrictions;
+			localPosition = _localPosition;
 		}
 	}
 	
@@ -210,9 +214,7 @@ public class BuildRestrictions : MonoBehaviour
 		//cycle through materials per restriction looking for the matched restriction
 		foreach(MaterialPerRestriction _mat in materialPerRestriction)
 		{
-			// Matching uses ==, which Restrictions does not override, so only the very same
-			// instance matches, not one with equal values.
-			if(_mat.restrictions == _restriction)
+if(_mat.restrictions == _restriction)
 			{
 				//Loop through each set material (this is to allow sub-mesh i.e. different materials per index set 
 				//in the mesh Render
@@ -234,10 +236,26 @@ public class BuildRestrictions : MonoBehaviour
 	
 	public void ApplyLocalScale(Restrictions _restriction)
 	{
+		foreach(LocalScalePerRestriction _scale in localScalePerRestriction)
+		{
+			if(_scale.restrictions == _restriction)
+			{
+				transform.localScale = _scale.localScale;
+				break;
+			}
+		}
 	}
 	
 	public void ApplyLocalPosition(Restrictions _restriction)
 	{
+		foreach(LocalPositionPerRestriction _position in localPositionPerRestriction)
+		{
+			if(_position.restrictions == _restriction)
+			{
+				transform.localPosition = _position.localPosition;
+				break;
+			}
+		}
 	}
 	
 	public void ApplyFont(Restrictions _restriction)

@@ -36,6 +36,22 @@ public class Equipment : MonoBehaviour
 	private string analyticsEventDetailString;
 	private bool freeArmour;
 
+	/// <summary>
+	/// The prefab names of the equipped helmet and kevlar, for analytics; "None" for a slot with
+	/// nothing equipped.
+	/// </summary>
+	public static string GetEquippedHelmetKevlarString()
+	{
+		Equipment helmet = null;
+		Equipment kevlar = null;
+		if (equippedPrefab != null)
+		{
+			equippedPrefab.TryGetValue(EquipmentType.Helmet, out helmet);
+			equippedPrefab.TryGetValue(EquipmentType.Kevlar, out kevlar);
+		}
+		return (helmet != null ? helmet.prefabName : "None") + "_" + (kevlar != null ? kevlar.prefabName : "None");
+	}
+
     private static void SendEquippedChangedMessage(Equipment equipment)
     {
     }

@@ -54,6 +54,16 @@ public class Health : MonoBehaviour
 		public bool playerJumping;
 		
 		public bool bonusBulletsActive;
+
+		public Shootable shootable;
+
+		public bool immuneToPowerShots;
+
+		public bool running;
+	}
+
+	public void ChainReaction(float damage)
+	{
 	}
 
 	/// <summary>

@@ -135,6 +135,36 @@ public class InGameAchievement : MonoBehaviour
 
 	private void Awake()
 	{
+		state = defaultState;
+		if (!achievements.Contains(this))
+		{
+			achievements.Add(this);
+		}
+	}
+
+	private void OnDestroy()
+	{
+		achievements.Remove(this);
+	}
+
+	//The achievements of the game, as they wake
+	private static List<InGameAchievement> achievements = new List<InGameAchievement>();
+
+	private static bool Matches(InGameAchievement achievement, AchievementCategory category, AchievementType type)
+	{
+		return (category == AchievementCategory.All || achievement.category == category)
+			&& (type == AchievementType.All || achievement.achievementType == type);
+	}
+
+	public static int CountCompleted(AchievementCategory category, AchievementType type)
+	{
+		return achievements.FindAll(a => Matches(a, category, type) && a.state == AchievementState.Complete).Count;
+	}
+
+	//A dormant achievement is hidden: it is not yet in play
+	public static int CountNonHidden(AchievementCategory category, AchievementType type)
+	{
+		return achievements.FindAll(a => Matches(a, category, type) && a.state != AchievementState.Dormant).Count;
 	}
 
 	public void Reset(bool bigAchievements, bool miniGoal)

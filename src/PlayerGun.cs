@@ -327,6 +327,22 @@ public class PlayerGun : MonoBehaviour
     {
     }
 
+    private static PlayerGun instance;
+
+    public GameObject ballisticControllerObject;
+
+    public SpecialAttackManager specialAttackManager;
+
+    // The player's gun in the scene
+    public static PlayerGun GetInstance()
+    {
+        if (instance == null)
+        {
+            instance = FindObjectOfType<PlayerGun>();
+        }
+        return instance;
+    }
+
     /// <summary>
     /// Play the warm up animation if we have one and play the sound.
     /// </summary>

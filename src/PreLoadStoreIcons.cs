@@ -1,5 +1,4 @@
 using UnityEngine;
-using P31.ChopperCommando.Aspects;
 
 /// <summary>
 /// Loads any ChopperCommando specific assets that we are going to use in the Store decimal that we can't load dynamically

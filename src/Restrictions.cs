@@ -19,4 +19,29 @@ public class Restrictions
 		quality = _quality;
 		debugConfig = _debugConfig;
 	}	
+	
+	//Restrictions match when all their settings are equal
+	public static bool operator ==(Restrictions a, Restrictions b)
+	{
+		if(ReferenceEquals(a, null) || ReferenceEquals(b, null))
+		{
+			return ReferenceEquals(a, b);
+		}
+		return a.platform == b.platform && a.content == b.content && a.quality == b.quality && a.debugConfig == b.debugConfig;
+	}
+	
+	public static bool operator !=(Restrictions a, Restrictions b)
+	{
+		return !(a == b);
+	}
+	
+	public override bool Equals(object other)
+	{
+		return this == other as Restrictions;
+	}
+	
+	public override int GetHashCode()
+	{
+		return ((int)platform << 24) ^ ((int)content << 16) ^ ((int)quality << 8) ^ (int)debugConfig;
+	}
 }

@@ -55,6 +55,7 @@ public class ReviewApp: MonoBehaviour {
 
 	void Awake(){
 		instance = this;
+		Initialise();
 	}
 
 	void OnDestroy(){
@@ -64,6 +65,27 @@ public class ReviewApp: MonoBehaviour {
 	}
 
 	void Initialise(){
+		SaveGameManager.RegistrationHelper( ref SaveGameManager.onAwakeEvent, Load );
+		SaveGameManager.RegistrationHelper( ref SaveGameManager.onLevelEndedEvent, Save );
+	}
+
+	// Hours since the launch date the server gave
+	float CurrentHour(){
+		return (float)DateTime.UtcNow.Subtract( launchDate ).TotalHours;
+	}
+
+	// Not for a version already rated or when asked never to remind; otherwise once enough runs,
+	// hours and levels have gone by, and a reminder waits its hours since the last prompt.
+	bool CanShowPrompt(){
+		if ( rateState == RateState.RatedThisVersion || rateState == RateState.NeverRemindMe || ratedVersions.Contains( Application.version ) ){
+			return false;
+		}
+
+		if ( totalRuns < minRunsToPrompt || CurrentHour() - firstRanHour < minHoursToPrompt || levelsCompletedSincePrompt < levelsPlayedThreshold ){
+			return false;
+		}
+
+		return rateState != RateState.RemindMeLater || CurrentHour() - lastPromptedHour >= hoursBetweenRatingReminder;
 	}
 
 	public static void LevelCompletedStatic(){
@@ -143,7 +165,7 @@ public class ReviewApp: MonoBehaviour {
 			return;
 		}
 
-		returnMenu = uiManager.InMenu;
+		returnMenu = uiManager.defaultMenu;
 
 		if ( rateItMenu != null ){
 
@@ -195,7 +217,7 @@ public class ReviewApp: MonoBehaviour {
 			Application.OpenURL("market://details?id=" + AppInfo.instance.androidGoogleStoreId);
 		#endif
 	
-		returnMenu = uiManager.InMenu;
+		returnMenu = uiManager.defaultMenu;
 		uiManager.PushMenu( UIMenuManager.MenuID.PlayMenu );
 		Rated();
 	}

@@ -86,6 +86,17 @@ public class SaveGameManager : MonoBehaviour {
 		}
 	}
 	
+	/// <summary>
+	/// Saves now: every save event runs, with PlayerPrefs written first.
+	/// </summary>
+	public static void SaveImmediate(){
+		Trigger( onLevelEndedEvent, true );
+		Trigger( onAchievementCompletedEvent, false );
+		Trigger( onRankIncreasedEvent, false );
+		Trigger( onStoreItemPurchasedEvent, false );
+		Trigger( onSaveStoreEvent, false );
+	}
+	
 	void OnApplicationQuit(){
 		PlayerPrefs.Save();
 	}

@@ -67,6 +67,8 @@ public partial class Shootable : MonoBehaviour
 	public virtual void Initialise()
 	{
 		initialised = true;
+		comboCounter = FindObjectOfType<ComboCounter>();
+		accuracyCounter = FindObjectOfType<AccuracyCounter>();
 		
 	}
 	
@@ -190,8 +192,7 @@ public partial class Shootable : MonoBehaviour
 		
 		// Scoring for hitting something
 		if ( parameters.countAccuracy || countTowardsAccuracy ){
-			// accuracyCounter is never assigned here, so this throws unless a subclass sets it.
-			accuracyCounter.Shoot( parameters.damage );
+			accuracyCounter.AddHit();
 			parameters.countedAccuracy	= true;
 		}
 		
@@ -208,6 +209,7 @@ public partial class Shootable : MonoBehaviour
 		// With a positive delay, the explosion goes through TimeOutAttemptExplode instead of right
 		// away.
 		if ( explosionDamageDelay > 0 ){
+			delayedExplosionParameters = parameters;
 			Invoke( "TimeOutAttemptExplode", explosionDamageDelay );
 		}
 		

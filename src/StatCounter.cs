@@ -11,7 +11,7 @@ public class StatCounter : MonoBehaviour
 	public StatisticsManager.StatID statID;
 
 	private bool infinity = false;
-	private int	count = 0;
+	private float	count = 0;
 
 	public bool resetOnLevelLoad;
 
@@ -31,58 +31,88 @@ public class StatCounter : MonoBehaviour
 	// Set FastDigits Hud element to the score
 	private void SetHudText()
 	{
-
+		if ( hudElement != null ){
+			hudElement.text		= Count.ToString();
+		}
+		if ( fastDigits != null ){
+			fastDigits.Count	= Count;
+		}
 	}
 	
 	// Used for initialisation but ignoring the hud text
 	public void SetCountIgnoreText( int value ){
-
+		if ( infinity ){
+			count	= 1.0f / 0.0f;
+		} else {
+			count	= value;
+		}
 	}
 	
 
 	// Set the current counter to Infinity
 	public bool Infinity{
-		// Stores the flag only; count is left as is.
+		// Turning infinity on makes the count infinite; turning it off leaves it as is.
 		set{
 			infinity	= value;
 
+			if ( infinity ){
+				count	= 1.0f / 0.0f;
+			}
 		}
 	}
 
 	/// <summary>
-	/// The setter is empty, so values assigned to Count are dropped.
+	/// The count as a whole number; an infinite count reads as int.MaxValue.
 	/// </summary>
 	public int Count{
 		get{
-			return count;
+			return float.IsInfinity( count ) ? int.MaxValue : (int)count;
 		}
 		set{
-
+			SetCountIgnoreText( value );
+			SetHudText();
 		}	
+	}
+
+	// The stat's value, which may be a fraction (accuracy is one from 0 to 1)
+	public float Current{
+		get{
+			return count;
+		}
+	}
+
+	public void SetAndSaveValue( float value ){
+		count	= infinity ? 1.0f / 0.0f : value;
+		SetHudText();
+	}
+
+	public void AddAndSaveValue( int addition ){
+		AddCount( addition );
 	}
 
 	// Increment counter and display new score in hud
 	public void Increment()
 	{
-
-
+		count++;
+		SetHudText();
 	}
 	
 	// Decrement counter and display new score in hud
 	public void Decrement()
 	{
-
-
+		count--;
+		SetHudText();
 	}
 	
 	// Add an addition to the count and display it in the numbers
 	public void AddCount( int addition )
 	{
-
-		// AddCount only logs; count does not change.
+		count += addition;
+		SetHudText();
 		Debug.Log("301: " + count);
 	}
 	
 	public void SetCount( int newCount ){
+		Count	= newCount;
 	}
 }

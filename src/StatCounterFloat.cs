@@ -28,6 +28,9 @@ public class StatCounterFloat : MonoBehaviour
 	// Set FastDigits Hud element to the score
 	private void SetHudText()
 	{
+		if ( hudElement != null ){
+			hudElement.text		= floatValue.ToString();
+		}
 	}
 	
 	// Used for initialisation but ignoring the hud text

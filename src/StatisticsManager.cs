@@ -24,6 +24,16 @@ public class StatisticsManager : MonoBehaviour
 	private string saveFileName		= "stats_manager.save";
 	private ulong	loadedCRC;
 
+	void Awake()
+	{
+		instance = this;
+
+		intStatMap = new Dictionary<StatID, StatCounter>();
+		foreach ( StatCounter stat in stats ){
+			intStatMap[ stat.statID ] = stat;
+		}
+	}
+
 	// Statically initialised, save locations
 	void Start()
 	{
@@ -32,6 +42,18 @@ public class StatisticsManager : MonoBehaviour
 		debugSave		= false;
 	#endif
 
+		SaveGameManager.RegistrationHelper( ref SaveGameManager.onAwakeEvent, Load );
+		SaveGameManager.RegistrationHelper( ref SaveGameManager.onLevelEndedEvent, Save );
+	}
+
+	// The counter kept for a stat, or null
+	public static StatCounter GetStat( StatID id )
+	{
+		StatCounter stat = null;
+		if ( instance != null ){
+			instance.intStatMap.TryGetValue( id, out stat );
+		}
+		return stat;
 	}
 
 	void OnDestroy(){
@@ -40,8 +62,15 @@ public class StatisticsManager : MonoBehaviour
 	// Save Counters
 	public void Save( string playerID, string deviceID, bool playerIDAuthenticed )
 	{
+		KeyValueCollection collection	= new KeyValueCollection();
 
+		foreach ( KeyValuePair<StatID, StatCounter> stat in intStatMap ){
+			collection.Add( ID_COUNTER + stat.Key, stat.Value.Current );
+		}
+		collection.Add( ID_STATS_MANAGER_END, "" );
 
+		uint crc	= SaveLoad.Save( collection, saveFileName, (int)SaveLoad.SaveLoadBackupLocations.Backup );
+		InfoBox.Log("stats", "stats saved with CRC " + crc );
 	}
 
 	// Load in values from the load buffer json
@@ -52,8 +81,9 @@ public class StatisticsManager : MonoBehaviour
 		if ( result == SaveLoad.LoadResult.LoadSuccess ){
 			InfoBox.Log("stats", "stats loaded with CRC " + loadedCRC );
 
-
-			
+			foreach ( KeyValuePair<StatID, StatCounter> stat in intStatMap ){
+				stat.Value.SetAndSaveValue( SaveLoad.GetFloat( ID_COUNTER + stat.Key, stat.Value.Current ) );
+			}
 
 		} else {
 			InfoBox.Log("stats", "stats load failed" );

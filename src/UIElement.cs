@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 //Masks any input events from passing to child UIElements
 public class UIElement : MonoBehaviour 
@@ -128,7 +129,10 @@ public class UIElement : MonoBehaviour
 
 	void Awake()
 	{
-	
+		if(selectGroup.Count == 0)
+		{
+			selectGroup.Add(this);
+		}
 	}
 	
 	void Start()
@@ -394,5 +398,170 @@ public class UIElement : MonoBehaviour
 		
 		//re-enable monoBehaviours listening for Unity input after a UIInput Request animation has finished 
 		gameObject.SetActiveRecursively(true);
+	}
+	
+	//Groups of elements that take the input when this element is hit; an element selects itself unless set otherwise
+	public List<UIElement> selectGroup;
+	public List<UIElement> gestureGroup;
+	
+	public enum AxisFlags
+	{
+		NONE = 0,
+		HORIZONTAL = 1,
+		VERTICAL = 2
+	}
+	
+	public AxisFlags axisFlags;
+	
+	//elements under a higher priority take the input first
+	public int layerPriority;
+	
+	//kept in the UIElementManager's ignored list while set
+	public bool UI_ignoreInputEnabled;
+	
+	public bool disabled
+	{
+		get { return state == UIElementState.Disabled; }
+	}
+	
+	//Shared by every element: the frame's input, the snapshot before it and the hit test
+	public static InputData inputData = new InputData();
+	public static InputData preInputData = new InputData();
+	public static RaycastHit[] hitTestCache = new RaycastHit[16];
+	public static RaycastHit[] physicsHitTestCache = new RaycastHit[16];
+	public static int hitTestCacheCount;
+	public static int hitTestCount;
+	public static UIElement hitTestOwner;
+	
+	//The element a drag scroller moves and the area it is kept inside
+	public static UIElement ActiveElement;
+	public static ScrollLimitBounds ScrollLimit;
+	
+	public bool HasAxisFlag(AxisFlags flag)
+	{
+		return (axisFlags & flag) != 0;
+	}
+	
+	public bool HasGesture()
+	{
+		return !disabled;
+	}
+	
+	//The pointer is on this element: a press makes it active and a release returns it to hover, the
+	//right button cancels; the element's scripts get the matching OnInput message
+	public bool OnGesture(InputData input)
+	{
+		UIElementInputData elementInput = ElementInput(input);
+		
+		if(state == UIElementState.Active && input.Get(UIInput.Actions.CANCEL))
+		{
+			return !OnCancel(input);
+		}
+		
+		if(input.Get(UIInput.Actions.SUBMIT))
+		{
+			if(state != UIElementState.Active)
+			{
+				elementInput.phase = InputData.Phase.Began;
+				InputDown(elementInput);
+				SendInput("OnInputDown", elementInput);
+			}
+			else
+			{
+				bool moved = lastUIElementInputData != null && lastUIElementInputData.screenPosition != elementInput.screenPosition;
+				elementInput.phase = moved ? InputData.Phase.Moved : InputData.Phase.Stationary;
+				SendInput(moved ? "OnInputMoved" : "OnInputStationary", elementInput);
+			}
+			return true;
+		}
+		
+		if(state == UIElementState.Active)
+		{
+			elementInput.phase = InputData.Phase.Up;
+			InputUp(elementInput);
+			SendInput("OnInputUp", elementInput);
+		}
+		else if(state == UIElementState.Normal)
+		{
+			InputHoverBegin(elementInput);
+		}
+		return false;
+	}
+	
+	public bool OnSelect(InputData input)
+	{
+		return !disabled;
+	}
+	
+	//Called each frame as the input is checked again, with null when there is no new input;
+	//true drops the element from the hover list
+	public bool OnMove(InputData input)
+	{
+		return !disabled;
+	}
+	
+	public bool OnCancel(InputData input)
+	{
+		if(state != UIElementState.Active)
+		{
+			return false;
+		}
+		
+		UIElementInputData elementInput = ElementInput(input);
+		elementInput.phase = InputData.Phase.Canceled;
+		InputCancel(elementInput);
+		SendInput("OnInputCanceled", elementInput);
+		return true;
+	}
+	
+	public bool OnAxisHorizontal(InputData input, int direction)
+	{
+		SendMessage("OnAxisHorizontal", direction, SendMessageOptions.DontRequireReceiver);
+		return true;
+	}
+	
+	public bool OnAxisVertical(InputData input, int direction)
+	{
+		SendMessage("OnAxisVertical", direction, SendMessageOptions.DontRequireReceiver);
+		return true;
+	}
+	
+	public void InputIgnored()
+	{
+		IgnoreInput(lastUIElementInputData);
+	}
+	
+	//The element's collider box, around the UI camera (UI) or in its parent's space (Local)
+	public Bounds GetBounds(ViewportRelation relation)
+	{
+		Collider elementCollider = GetComponent<Collider>();
+		if(elementCollider == null)
+		{
+			return new Bounds(transform.localPosition, Vector3.zero);
+		}
+		
+		if(relation == ViewportRelation.UI && UICamera.viewportCamera != null)
+		{
+			return new Bounds(elementCollider.bounds.center - UICamera.viewportCamera.transform.position, elementCollider.bounds.size);
+		}
+		return new Bounds(transform.localPosition + elementCollider.center, elementCollider.size);
+	}
+	
+	//The input as this element sees it: the world point where the ray crosses the element's plane
+	private UIElementInputData ElementInput(InputData input)
+	{
+		input.CurrentElement = this;
+		Ray ray = input.inputRay;
+		float distance = ray.direction.z != 0 ? (transform.position.z - ray.origin.z) / ray.direction.z : 0;
+		UIElementInputData elementInput = new UIElementInputData(input, null, ray.origin + ray.direction * distance);
+		elementInput.screenPosition = elementInput.UIWorldPosition;
+		elementInput.CurrentElement = this;
+		return elementInput;
+	}
+	
+	private void SendInput(string message, UIElementInputData elementInput)
+	{
+		lastUIElementInputData = elementInput;
+		SendMessage(message, elementInput, SendMessageOptions.DontRequireReceiver);
 	}
 }

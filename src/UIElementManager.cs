@@ -199,12 +199,12 @@ public class UIElementManager : MonoBehaviour
     {
         // Walks up from the element's parent toward the current menu root, excluding that root and
         // skipping duplicates. This needs a current menu. Without one, no parents are hovered.
-        if (element != null && uiMenuManager != null && uiMenuManager.currentMenu != null)
+        if (element != null && uiMenuManager != null && uiMenuManager.defaultMenu != null)
         {
-            if (element.transform != uiMenuManager.currentMenu.transform)
+            if (element.transform != uiMenuManager.defaultMenu.transform)
             {
                 Transform parent = element.transform.parent;
-                while (parent != null && parent != uiMenuManager.currentMenu.transform)
+                while (parent != null && parent != uiMenuManager.defaultMenu.transform)
                 {
                     UIElement e = parent.GetComponent<UIElement>();
                     if (e != null && !hoverElements.Contains(e))
@@ -251,11 +251,9 @@ public class UIElementManager : MonoBehaviour
     {
         // get hit list
         Ray inputRay = inputData.inputRay;
-        int hitFlags = Physics.RaycastNonAlloc(inputRay, UIElement.hitTestCache, Mathf.Infinity) == 0 
-                            ? Physics.RaycastNonAlloc(inputRay, UIElement.hitTestCache, Mathf.Infinity) != 0 
-                                ? 0
-                                : 3
-                            : 0;
+        UIElement.hitTestCacheCount = Physics.RaycastNonAlloc(inputRay, UIElement.hitTestCache, Mathf.Infinity);
+        // The two nearest hits are examined.
+        int hitFlags = UIElement.hitTestCacheCount == 0 ? 0 : 3;
 
         foreach (LayerMask mask in priorityLayers)
         {
@@ -374,11 +372,15 @@ public class UIElementManager : MonoBehaviour
             // always dropped.
             hoverElements.RemoveAll(e => e == null || !e.disabled && e.OnMove(null));
 
+            // Taken before this frame's input runs, so every camera compares against the state
+            // the last frame left.
+            UIElement.preInputData.Copy(UIElement.inputData);
+
             UIElement.inputData.running = true;
 
             int inputs = 0;
             
-            if (dontDetectInputOnTransition || uiMenuManager == null ? false : uiMenuManager.currentMenu != null ? uiMenuManager.currentMenu.transitionState != UITransitionState.IDLE : false)
+            if (dontDetectInputOnTransition || uiMenuManager == null ? false : uiMenuManager.defaultMenu != null ? uiMenuManager.defaultMenu.transitionState != UITransitionState.IDLE : false)
             {
                 foreach (UIElement e in ignoreInputElements)
                     e.InputIgnored();
@@ -400,10 +402,6 @@ public class UIElementManager : MonoBehaviour
                         UIElement.inputData.Set(UIInput.Actions.SUBMIT_UP, Input.GetMouseButton(2));
                         UIElement.inputData.Set(UIInput.Actions.SUBMIT_DOWN, Input.GetMouseButton(3));
                         UIElement.inputData.Set(UIInput.Actions.SUBMIT_START, Input.GetMouseButton(4));
-
-                        // Takes the snapshot before the camera loop, so every camera compares
-                        // against the same state from before the cameras ran.
-                        UIElement.preInputData.Copy(UIElement.inputData);
 
                         for (int i = 0; i < inputCameras.Length; ++i)
                         {

@@ -67,6 +67,8 @@ public class UIMenu : MonoBehaviour
 	
 	private UIMenuManager menuManager;
 	
+	public UITransitionState transitionState = UITransitionState.IDLE;
+	
 	public UIMenuManager currentMenuManager
 	{
 		// Assigning a manager, or null, resets the pending deactivate delay.

@@ -30,6 +30,12 @@ public class UIMenuManager : MonoBehaviour
 		ForwardAlternative
 	}
 	
+	//Menus of the directory, named as their prefabs
+	public enum MenuID
+	{
+		PlayMenu
+	}
+	
 	private static UIMenuManager uiMenuManagerInstance;
 	
 	public UIMenu defaultMenu;			//serialized for inspector
@@ -51,6 +57,12 @@ public class UIMenuManager : MonoBehaviour
 	//this will only be deactivated when another UIMeny actually uses a different background
 	private List<UIMenu> menuStack = null;
 	private UIMenu menuBackground = null;
+	
+	public UIMenu backgroundMenu
+	{
+		get { return menuBackground; }
+		set { menuBackground = value; }
+	}
 	
 	private Dictionary< string, object> menusDirectory = null;
 	
@@ -206,6 +218,30 @@ public class UIMenuManager : MonoBehaviour
 		}
 	}
 	
+	
+	public void PushMenu(UIMenu menu)
+	{
+		ShowMenu(menu, StackOptions.Push);
+	}
+	
+	public void PushMenu(MenuID menu)
+	{
+		ShowMenu(menu.ToString(), StackOptions.Push);
+	}
+	
+	//Pop back to a menu shown earlier, or show it in place of the stack when it is not in it
+	public void ReturnTo(UIMenu menu)
+	{
+		while(menuStack.Count > 0 && defaultMenu != menu)
+		{
+			PopMenu();
+		}
+		
+		if(defaultMenu != menu)
+		{
+			ShowMenu(menu, StackOptions.Clear);
+		}
+	}
 	
 	//Pop the last menu shown from the stack
 	//This will remove the menu shown and return the default menu to the previous menu

@@ -119,6 +119,16 @@ public class UIToggle : MonoBehaviour
 	
 	public int currentToggleStateIndex;
 	
+	//the setting value this toggle stands for
+	public int id;
+	
+	//a toggled toggle shows its on state (the second), an untoggled one its first state, quietly
+	public bool toggled
+	{
+		get { return currentToggleStateIndex != 0; }
+		set { QuietlySetToggleState(value ? 1 : 0); }
+	}
+	
 	void Awake()
 	{
 		

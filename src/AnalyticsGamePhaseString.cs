@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public partial class AnalyticsGamePhase : MonoBehaviour 
+{
+	static void UpdateString()
+	{
+		currentPhaseString = currentPhase.ToString();
+	}
+
+	public static string GetCurrentPhaseString()
+	{
+		if ( currentPhaseString == null ){
+			UpdateString();
+		}
+		return currentPhaseString;
+	}
+}

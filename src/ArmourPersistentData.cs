@@ -1,0 +1,12 @@
+[System.Serializable]
+public class ArmourPersistentData
+{
+	[System.Serializable]
+	public class ArmourLevel
+	{
+		public float maxPower;
+	}
+
+	public ArmourLevel[] armour;
+	public int abilityLevel;
+}

@@ -1,0 +1,6 @@
+[System.Serializable]
+public class BlinkerParameters
+{
+	public float speed;
+	public float transparancy;
+}

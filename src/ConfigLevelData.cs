@@ -1,0 +1,7 @@
+[System.Serializable]
+public class ConfigLevelData
+{
+	public int map;
+	public int level;
+	public string nameID;
+}

@@ -1,0 +1,5 @@
+public enum Content
+{
+	Full,
+	Lite
+}

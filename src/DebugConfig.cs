@@ -1,0 +1,5 @@
+public enum DebugConfig
+{
+	None,
+	Debug
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Whether a game is running (not in the menus or paused).
+/// </summary>
+public class GameState
+{
+	public static bool Running;
+}

@@ -1,0 +1,10 @@
+namespace Engine.Utility
+{
+	public class InGameAchievementManager
+	{
+		[System.Serializable]
+		public class AchievementDifficultySettings
+		{
+		}
+	}
+}

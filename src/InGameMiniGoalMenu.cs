@@ -1,0 +1,6 @@
+namespace Engine.Online
+{
+	public class InGameMiniGoalMenu
+	{
+	}
+}

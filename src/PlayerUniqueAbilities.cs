@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PlayerUniqueAbilities : MonoBehaviour
+{
+	public bool AbilityRoboInvicibilityActive;
+}

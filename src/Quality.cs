@@ -1,0 +1,6 @@
+public enum Quality
+{
+	Low,
+	Medium,
+	High
+}

@@ -1,0 +1,6 @@
+[System.Serializable]
+public class StorePersistentData
+{
+	public ArmourPersistentData armourPersistentData;
+	public RocketPersistentData rocketPersistentData;
+}

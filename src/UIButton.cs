@@ -1,0 +1,6 @@
+namespace Engine.FX
+{
+	public class UIButton
+	{
+	}
+}

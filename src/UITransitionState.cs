@@ -1,0 +1,6 @@
+public enum UITransitionState
+{
+	IDLE,
+	TRANSITION_ON,
+	TRANSITION_OFF
+}

@@ -1,0 +1,5 @@
+public enum ViewportRelation
+{
+	UI,
+	Local
+}

@@ -1,0 +1,4 @@
+// Stand-in for StoreKitTransaction from an outside iOS store plugin (a parameter type only).
+public class StoreKitTransaction
+{
+}

@@ -1,0 +1,7 @@
+// Stand-in for the engine's AudioListener (a field type only).
+namespace UnityEngine
+{
+	public class AudioListener : Behaviour
+	{
+	}
+}

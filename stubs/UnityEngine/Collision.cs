@@ -1,0 +1,9 @@
+// Stand-in for the engine's Collision, handed to OnCollisionEnter by whoever reports the contact.
+namespace UnityEngine
+{
+	public class Collision
+	{
+		public Collider collider;
+		public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
+	}
+}

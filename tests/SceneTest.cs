@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test starts from an empty scene, with its own folder for saved data.
+public abstract class SceneTest : IDisposable
+{
+	protected SceneTest()
+	{
+		EngineLoop.Clear();
+		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+	}
+
+	public void Dispose()
+	{
+		EngineLoop.Clear();
+	}
+
+	// An inactive object, so that its components' fields can be set before Awake and OnEnable,
+	// as the engine's scene loading does.
+	protected static GameObject Inactive(string name, Transform parent = null)
+	{
+		GameObject go = new GameObject(name);
+		go.SetActive(false);
+		if (parent != null) go.transform.parent = parent;
+		return go;
+	}
+
+	protected static T Field<T>(object target, string name)
+	{
+		return (T)target.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(target);
+	}
+}
