@@ -62,6 +62,8 @@ public class ReviewApp: MonoBehaviour {
 		if ( instance == this ){
 			instance = null;
 		}
+		SaveGameManager.onAwakeEvent -= Load;
+		SaveGameManager.onLevelEndedEvent -= Save;
 	}
 
 	void Initialise(){

@@ -57,6 +57,8 @@ public class StatisticsManager : MonoBehaviour
 	}
 
 	void OnDestroy(){
+		SaveGameManager.onAwakeEvent -= Load;
+		SaveGameManager.onLevelEndedEvent -= Save;
 	}
 
 	// Save Counters
