@@ -12,6 +12,9 @@ public abstract class SceneTest : IDisposable
 	{
 		EngineLoop.Clear();
 		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+		// The save events are static: listeners from an earlier test must not hear this one.
+		foreach (System.Reflection.FieldInfo f in typeof(SaveGameManager).GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public))
+			if (!f.IsLiteral) f.SetValue(null, null);
 	}
 
 	public void Dispose()
