@@ -173,7 +173,7 @@ namespace UnityEngine
 				if (t == typeof(string)) f.SetValue(target, "");
 				else if (t.IsArray) f.SetValue(target, Array.CreateInstance(t.GetElementType(), 0));
 				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(target, Activator.CreateInstance(t));
-				else if (t.IsClass && !t.IsAbstract && !typeof(Object).IsAssignableFrom(t) && t.IsSerializable && t.GetConstructor(Type.EmptyTypes) != null)
+				else if (t.IsClass && !t.IsAbstract && !typeof(Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false) && t.GetConstructor(Type.EmptyTypes) != null)
 				{
 					object value = Activator.CreateInstance(t);
 					InitialiseSerialized(value, depth + 1);
@@ -363,7 +363,7 @@ GameObject source = original is Component oc ? oc.gameObject : (GameObject)origi
 				foreach (object item in (IList)value) list.Add(CopyValue(item, map, depth + 1));
 				return list;
 			}
-			if (t.IsClass && t != typeof(string) && t.IsSerializable && !typeof(Delegate).IsAssignableFrom(t) && t.Assembly != typeof(object).Assembly)
+			if (t.IsClass && t != typeof(string) && t.IsDefined(typeof(SerializableAttribute), false) && !typeof(Delegate).IsAssignableFrom(t) && t.Assembly != typeof(object).Assembly)
 			{
 				object copy = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t);
 				for (Type ct = t; ct != null; ct = ct.BaseType)
