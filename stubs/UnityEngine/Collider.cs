@@ -5,7 +5,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 		public Vector3 center;
 		public Vector3 size = Vector3.one;
 

@@ -3,7 +3,5 @@ namespace UnityEngine
 {
 	public class Collision
 	{
-		public Collider collider;
-		public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
 	}
 }
