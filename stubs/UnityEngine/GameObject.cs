@@ -99,9 +99,10 @@ namespace UnityEngine
 			active = value;
 		}
 
+		// As in the engine, an inactive object gets no messages.
 		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
 		{
-			EngineLoop.Send(this, methodName, value, value != null);
+			if (activeInHierarchy) EngineLoop.Send(this, methodName, value, value != null);
 		}
 
 		public void BroadcastMessage(string methodName, SendMessageOptions options)
