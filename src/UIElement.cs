@@ -451,12 +451,12 @@ public class UIElement : MonoBehaviour
 	//right button cancels; the element's scripts get the matching OnInput message
 	public bool OnGesture(InputData input)
 	{
-		UIElementInputData elementInput = ElementInput(input);
-		
 		if(state == UIElementState.Active && input.Get(UIInput.Actions.CANCEL))
 		{
 			return !OnCancel(input);
 		}
+		
+		UIElementInputData elementInput = ElementInput(input);
 		
 		if(input.Get(UIInput.Actions.SUBMIT))
 		{

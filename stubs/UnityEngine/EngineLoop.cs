@@ -292,17 +292,18 @@ namespace UnityEngine
 		}
 
 		// A copy of the object, its components' fields and its children; references inside the
-		// copied hierarchy point at the copies, as the engine's Instantiate does.
-		internal static Object Clone(Object original, Transform parent)
+		// copied hierarchy point at the copies, as the engine's Instantiate does. The copy is placed
+		// where it was (or at the given place) before it wakes.
+		internal static Object Clone(Object original, Vector3? position, Quaternion? rotation)
 		{
 			if (Object.IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
-GameObject source = original is Component oc ? oc.gameObject : (GameObject)original;
+			GameObject source = original is Component oc ? oc.gameObject : (GameObject)original;
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
 			GameObject copy = CloneObject(source, map);
 			foreach (KeyValuePair<Object, Object> pair in map.ToList())
 				if (pair.Key is Component from && !(from is Transform)) CopyFields(from, (Component)pair.Value, map);
-			copy.transform.localPosition = source.transform.position;
-			copy.transform.rotation = source.transform.rotation;
+			copy.transform.localPosition = position ?? source.transform.position;
+			copy.transform.rotation = rotation ?? source.transform.rotation;
 			copy.transform.localScale = source.transform.localScale;
 			if (copy.activeInHierarchy) ActivationChanged(copy, true);
 			return map[original];

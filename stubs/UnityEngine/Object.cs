@@ -55,16 +55,12 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original)
 		{
-			return EngineLoop.Clone(original, null);
+			return EngineLoop.Clone(original, null, null);
 		}
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			Object copy = EngineLoop.Clone(original, null);
-			Transform t = copy is GameObject g ? g.transform : ((Component)copy).transform;
-			t.position = position;
-			t.rotation = rotation;
-			return copy;
+			return EngineLoop.Clone(original, position, rotation);
 		}
 
 		public static void Destroy(Object obj)
