@@ -22,4 +22,9 @@ public class KeyValueCollection
 	{
 		Add( key, value.ToString( "R", CultureInfo.InvariantCulture ) );
 	}
+
+	public void Add( string key, double value )
+	{
+		Add( key, value.ToString( "R", CultureInfo.InvariantCulture ) );
+	}
 }

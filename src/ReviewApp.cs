@@ -98,7 +98,7 @@ public class ReviewApp: MonoBehaviour {
 	public void LevelCompleted(){
 
 		// Only record the level if we have been running for 24 hours so we know that we are working accurately
-		if ( ( (float)DateTime.UtcNow.Subtract( launchDate ).TotalHours - firstRanHour) >= hoursBetweenRatingReminder ){
+		if ( ( (float)DateTime.UtcNow.Subtract( launchDate ).TotalHours - firstRanHour) >= hoursBetweenRatingReminder && levelsCompletedSincePrompt < int.MaxValue ){
 			levelsCompletedSincePrompt++;
 		}
 	}
@@ -124,6 +124,8 @@ public class ReviewApp: MonoBehaviour {
 		if ( lastVersion != Application.version ){
 			lastVersion = Application.version;
 			ratedVersions.Clear();
+		}
+		if ( !ratedVersions.Contains( lastVersion ) ){
 			ratedVersions.Add( lastVersion );
 		}
 
@@ -173,6 +175,7 @@ public class ReviewApp: MonoBehaviour {
 
 			Debug.Log ("ReviewApp ... rate prompt: " );
 
+			lastPromptedHour = CurrentHour();
 			uiManager.PushMenu( rateItMenu );
 
 		} else {

@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.IO.Hashing;
 using System.Text;
+using System.Text.RegularExpressions;
 using UnityEngine;
 
 /// <summary>
@@ -47,7 +48,7 @@ public class SaveLoad
 
 	private static string Unescape( string value )
 	{
-		return value.Replace( "\\n", "\n" ).Replace( "\\\\", "\\" );
+		return Regex.Replace( value, @"\\(.)", match => match.Groups[ 1 ].Value == "n" ? "\n" : match.Groups[ 1 ].Value );
 	}
 
 	public static uint Save( KeyValueCollection collection, string fileName, int backupLocations )
@@ -140,6 +141,12 @@ public class SaveLoad
 	{
 		float value;
 		return float.TryParse( GetString( key, null ), NumberStyles.Float, CultureInfo.InvariantCulture, out value ) ? value : defaultValue;
+	}
+
+	public static double GetDouble( string key, double defaultValue )
+	{
+		double value;
+		return double.TryParse( GetString( key, null ), NumberStyles.Float, CultureInfo.InvariantCulture, out value ) ? value : defaultValue;
 	}
 
 	public static void WipeData( string fileName, bool includingBackup )

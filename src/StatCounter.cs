@@ -11,7 +11,7 @@ public class StatCounter : MonoBehaviour
 	public StatisticsManager.StatID statID;
 
 	private bool infinity = false;
-	private float	count = 0;
+	private double	count = 0;
 
 	public bool resetOnLevelLoad;
 
@@ -66,7 +66,7 @@ public class StatCounter : MonoBehaviour
 	/// </summary>
 	public int Count{
 		get{
-			return float.IsInfinity( count ) ? int.MaxValue : (int)count;
+			return double.IsInfinity( count ) ? int.MaxValue : (int)count;
 		}
 		set{
 			SetCountIgnoreText( value );
@@ -75,13 +75,13 @@ public class StatCounter : MonoBehaviour
 	}
 
 	// The stat's value, which may be a fraction (accuracy is one from 0 to 1)
-	public float Current{
+	public double Current{
 		get{
 			return count;
 		}
 	}
 
-	public void SetAndSaveValue( float value ){
+	public void SetAndSaveValue( double value ){
 		count	= infinity ? 1.0f / 0.0f : value;
 		SetHudText();
 	}

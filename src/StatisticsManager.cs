@@ -84,7 +84,7 @@ public class StatisticsManager : MonoBehaviour
 			InfoBox.Log("stats", "stats loaded with CRC " + loadedCRC );
 
 			foreach ( KeyValuePair<StatID, StatCounter> stat in intStatMap ){
-				stat.Value.SetAndSaveValue( SaveLoad.GetFloat( ID_COUNTER + stat.Key, stat.Value.Current ) );
+				stat.Value.SetAndSaveValue( SaveLoad.GetDouble( ID_COUNTER + stat.Key, stat.Value.Current ) );
 			}
 
 		} else {

@@ -84,6 +84,7 @@ public class SaveTests : SceneTest
 	{
 		KeyValueCollection collection = new KeyValueCollection();
 		collection.Add("name", "a,b");
+		collection.Add("path", "C:\\new\\tmp\nx");
 		collection.Add("runs", 3);
 		collection.Add("hours", 1.5f);
 		collection.Add("END", "");
@@ -97,6 +98,7 @@ public class SaveTests : SceneTest
 		Assert.Equal(SaveLoad.LoadResult.LoadSuccess, SaveLoad.LoadCRCWithBackup("test.save", out ulong loaded, "END"));
 		Assert.Equal(crc, loaded);
 		Assert.Equal("a,b", SaveLoad.GetString("name", ""));
+		Assert.Equal("C:\\new\\tmp\nx", SaveLoad.GetString("path", ""));
 		Assert.Equal(3, SaveLoad.GetInt("runs"));
 		Assert.Equal(1.5f, SaveLoad.GetFloat("hours"));
 		Assert.Equal(7, SaveLoad.GetInt("missing", 7));
@@ -176,13 +178,17 @@ public class ReviewTests : SceneTest
 	}
 
 	[Fact]
-	public void RemindLaterWaitsItsHoursNeverRemindStopsAndNoLaunchDateStops()
+	public void RemindLaterWaitsItsHoursALaterLevelStillPromptsNeverRemindStopsAndNoLaunchDateStops()
 	{
-		ReviewApp review = Review(2);
-		review.RemindMeLater();
+		ReviewApp review = Review(48);
+		review.ShowRateItPrompt();
+		Assert.Same(Menu("RateIt"), menus.defaultMenu);
+		ReviewApp.RemindMeLaterStatic();
+		review.ReturnToMenu();
 		review.ShowRateItPrompt();
 		Assert.Same(Menu("Main"), menus.defaultMenu);
-		review.hoursBetweenRatingReminder = 1;
+		ReviewApp.launchDate = ReviewApp.launchDate.AddHours(-25);
+		review.LevelCompleted();
 		review.ShowRateItPrompt();
 		Assert.Same(Menu("RateIt"), menus.defaultMenu);
 		review.ReturnToMenu();
@@ -207,6 +213,8 @@ public class ReviewTests : SceneTest
 
 		ReviewApp next = Review(49);
 		Assert.Equal(Field<float>(review, "firstRanHour"), Field<float>(next, "firstRanHour"));
+		next.ShowRateItPrompt();
+		Assert.Same(Menu("Main"), menus.defaultMenu);
 
 		KeyValueCollection corrupt = new KeyValueCollection();
 		corrupt.Add("ID_RATE_FIRST_HOUR", 5f);

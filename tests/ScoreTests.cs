@@ -81,9 +81,9 @@ public class ScoreTests : SceneTest
 		Assert.Equal("7", counter.hudElement.text);
 
 		counter.Infinity = true;
-		Assert.True(float.IsPositiveInfinity(counter.Current));
+		Assert.True(double.IsPositiveInfinity(counter.Current));
 		counter.Count = 3;
-		Assert.True(float.IsPositiveInfinity(counter.Current));
+		Assert.True(double.IsPositiveInfinity(counter.Current));
 
 		GameObject go = Inactive("Time");
 		StatCounterFloat time = go.AddComponent<StatCounterFloat>();
@@ -157,7 +157,8 @@ public class ScoreTests : SceneTest
 	[Fact]
 	public void SavedStatsAreLoadedByTheNextStatisticsManager()
 	{
-		Statistics(1200, 34);
+		Statistics(16777216, 34);
+		StatisticsManager.GetStat(StatisticsManager.StatID.RankXP).Increment();
 		GameObject report = Inactive("Report");
 		report.AddComponent<SaveAndReportScore>();
 		report.SetActive(true);
@@ -167,7 +168,7 @@ public class ScoreTests : SceneTest
 		Statistics(0, 0);
 		StatisticsManager fresh = Object.FindObjectOfType<StatisticsManager>();
 		fresh.Load(null, null, false);
-		Assert.Equal(1200, StatisticsManager.GetStat(StatisticsManager.StatID.RankXP).Count);
+		Assert.Equal(16777217, StatisticsManager.GetStat(StatisticsManager.StatID.RankXP).Count);
 		Assert.Equal(34, StatisticsManager.GetStat(StatisticsManager.StatID.TotalHits).Count);
 		Assert.Null(StatisticsManager.GetStat(StatisticsManager.StatID.BodyCount));
 	}
