@@ -141,7 +141,7 @@ static class Program
 		Console.WriteLine("Stats saved: RankXP " + rankXP.Count + ", TotalHits " + hits.Count + " (in " + Application.persistentDataPath + ")");
 	}
 
-static string State(UIElement element)
+	static string State(UIElement element)
 	{
 		return typeof(UIElement).GetField("state", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(element).ToString();
 	}

@@ -77,6 +77,11 @@ public class AnalyticsEventTrigger : MonoBehaviour
 		AutomaticTrigger(TriggerWhen.OnStart);
 	}
 	
+	void OnEnable()
+	{
+		AutomaticTrigger(TriggerWhen.OnEnable);
+	}
+	
 	void OnTransitionOn(UIMenuManager.TransitionType transitionType)
 	{
 		AutomaticTrigger(TriggerWhen.OnMenuTransitionOn);

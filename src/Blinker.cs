@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Fades the renderers of an object to the blink's transparency.
+/// Fades the renderers of an object to the blink's transparency (0 is fully opaque).
 /// </summary>
 public class Blinker
 {
@@ -10,7 +10,7 @@ public class Blinker
 		foreach ( Renderer renderer in target.GetComponentsInChildren<Renderer>() ){
 			foreach ( Material material in renderer.materials ){
 				Color color = material.color;
-				color.a = parameters.transparancy;
+				color.a = 1.0f - parameters.transparancy;
 				material.color = color;
 			}
 		}

@@ -214,7 +214,7 @@ public class BuildRestrictions : MonoBehaviour
 		//cycle through materials per restriction looking for the matched restriction
 		foreach(MaterialPerRestriction _mat in materialPerRestriction)
 		{
-if(_mat.restrictions == _restriction)
+			if(_mat.restrictions == _restriction)
 			{
 				//Loop through each set material (this is to allow sub-mesh i.e. different materials per index set 
 				//in the mesh Render

@@ -142,6 +142,7 @@ public class UIToggle : MonoBehaviour
 			// Every state starts quietly deactivated before the chosen state is activated with
 			// sound and events.
 			state.Inisitalise();
+			state.InisitaliseAudio(audioNode);
 		};
 		// The current index is deactivated and then reactivated here, so its deactivate and
 		// activate events both fire at startup.

@@ -61,6 +61,20 @@ public class AnalyticsTests : SceneTest
 	}
 
 	[Fact]
+	public void AnEnableTriggerSendsEachTimeItsObjectIsEnabled()
+	{
+		GameObject go = Inactive("Map");
+		AnalyticsEventTrigger trigger = go.AddComponent<AnalyticsEventTrigger>();
+		trigger.eventTriggerWhen = AnalyticsEventTrigger.TriggerWhen.OnEnable;
+		trigger.pageViewTriggerWhen = AnalyticsEventTrigger.TriggerWhen.OnEnable;
+		trigger.eventName = "Open";
+		go.SetActive(true);
+		go.SetActive(false);
+		go.SetActive(true);
+		Assert.Equal(new[] { "Open Map  ", "page Map  None", "Open Map  ", "page Map  None" }, analytics.sent);
+	}
+
+	[Fact]
 	public void AMissionEventIsNumberedFromItsLevelConfigAndALevelWithoutOneSendsNothing()
 	{
 		GameObject go = Inactive("Config");

@@ -183,7 +183,7 @@ public class RoboTests : SceneTest
 		Assert.NotNull(robo.GetComponent<ShowMessageOnPowerupUsed>().shownMessage);
 		Assert.Same(player.transform, robo.playerPowerUpEffect.transform.parent);
 		EngineLoop.Step();
-		Assert.True(player.transform.GetChild(0).GetComponent<Renderer>().material.color.a > 0);
+		Assert.True(player.transform.GetChild(0).GetComponent<Renderer>().material.color.a < 1);
 
 		EngineLoop.Step(116);
 		Assert.Equal(1f, Weight("RoboWarn"));
@@ -195,7 +195,7 @@ public class RoboTests : SceneTest
 		Assert.False(robo.playerPowerUpEffect.GetComponent<UVScroll>().enabled);
 		Assert.False(robo.GetComponent<TakeConsumableEvent>().enabled);
 		Assert.Null(robo.GetComponent<ShowMessageOnPowerupUsed>().shownMessage);
-		Assert.Equal(0f, player.transform.GetChild(0).GetComponent<Renderer>().material.color.a);
+		Assert.Equal(1f, player.transform.GetChild(0).GetComponent<Renderer>().material.color.a);
 	}
 
 	[Fact]

@@ -39,7 +39,6 @@ public class ToggleTests : SceneTest
 				onActivatedEvent = new InvokerComponent { target = events.gameObject, message = "On" + i },
 				onDeactivatedEvent = new InvokerComponent { target = events.gameObject, message = "Off" + i },
 			};
-			toggle.toggleStates[i].InisitaliseAudio(toggle.audioNode);
 		}
 		return toggle;
 	}
@@ -51,6 +50,7 @@ public class ToggleTests : SceneTest
 		toggle.gameObject.SetActive(true);
 		EngineLoop.Step();
 		Assert.Equal(new[] { "off 0", "on 0" }, events.heard);
+		Assert.Equal("Click0", toggle.audioNode.lastOneShot.name);
 		Assert.Equal(5, toggle.toggleStates[0].toggleStateObject.layer);
 		Assert.Equal(9, toggle.toggleStates[1].toggleStateObject.layer);
 
