@@ -36,10 +36,6 @@ public class UIDragScroll : MonoBehaviour
 
 	void Start()
 	{
-		// lockToLimits is forced on only while the limits are built, then turned off again at the
-		// end of Start.
-		lockToLimits = true;
-		
 		if(viewPortRelavtiveLimits)
 		{
 			if(viewPortCam == null)
@@ -53,7 +49,6 @@ public class UIDragScroll : MonoBehaviour
 		GenerateScrollLimit();
 
 		initialised = true;
-		lockToLimits = false;
 	}
 	
 	/// <summary>

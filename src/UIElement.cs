@@ -433,6 +433,9 @@ public class UIElement : MonoBehaviour
 	public static int hitTestCount;
 	public static UIElement hitTestOwner;
 	
+	//The last frame this element saw the button held
+	private int lastSubmitFrame = int.MinValue;
+	
 	//The element a drag scroller moves and the area it is kept inside
 	public static UIElement ActiveElement;
 	public static ScrollLimitBounds ScrollLimit;
@@ -447,10 +450,17 @@ public class UIElement : MonoBehaviour
 		return !disabled;
 	}
 	
-	//The pointer is on this element: a press makes it active and a release returns it to hover, the
-	//right button cancels; the element's scripts get the matching OnInput message
+	//The pointer is on this element: a press makes it active when the button goes down (not on each
+	//frame it is held) and a release returns it to hover, the right button cancels; the element's
+	//scripts get the matching OnInput message
 	public bool OnGesture(InputData input)
 	{
+		bool held = lastSubmitFrame >= Time.frameCount - 1;
+		if(input.Get(UIInput.Actions.SUBMIT))
+		{
+			lastSubmitFrame = Time.frameCount;
+		}
+		
 		if(state == UIElementState.Active && input.Get(UIInput.Actions.CANCEL))
 		{
 			return !OnCancel(input);
@@ -458,7 +468,7 @@ public class UIElement : MonoBehaviour
 		
 		UIElementInputData elementInput = ElementInput(input);
 		
-		if(input.Get(UIInput.Actions.SUBMIT))
+		if(input.Get(UIInput.Actions.SUBMIT) && (state == UIElementState.Active || !held))
 		{
 			if(state != UIElementState.Active)
 			{

@@ -268,13 +268,13 @@ public class UIElementManager : MonoBehaviour
                 }
                 
             }
-            // Clears bit 0 whenever a priority mask produced at least one hit. Masks with no hits
-            // leave the flags unchanged.
-            hitFlags &= ~(temporaryHitTestCount <= 0 ? 0 : 1);
+            // Sets bit 0 whenever a priority mask produced at least one hit, so the priority hits
+            // copied in are examined. Masks with no hits leave the flags unchanged.
+            hitFlags |= (temporaryHitTestCount <= 0 ? 0 : 1);
         }
 
-        // Hit i is processed only while bit i of hitFlags is set. The loop stops at the first
-        // clear bit, so any hits after it are never examined.
+        // Hit i is processed only while bit i of hitFlags is set, so at most the two nearest hits
+        // are examined.
         for (byte i = 0; i < UIElement.hitTestCacheCount; ++i)
         {
             if ((hitFlags & (1 << i)) != 0)
@@ -493,6 +493,13 @@ public class UIElementManager : MonoBehaviour
                         }
                     }
                 }
+            }
+
+            // An element active at the start of the frame and no longer hit is cancelled.
+            foreach (UIElement e in tempActiveElements)
+            {
+                if (!activeElements.Contains(e))
+                    e.OnCancel(UIElement.inputData);
             }
 
             UIElement.inputData.running = false;

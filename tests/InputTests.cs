@@ -45,10 +45,12 @@ public class InputTests : SceneTest
 	}
 
 	[Fact]
-	public void APressAndReleaseOnAnElementMakeItActiveThenHoverWithItsMessages()
+	public void APressAndReleaseOnAPriorityLayerElementMakeItActiveThenHoverWithItsMessages()
 	{
 		Manager(new UIElementManager.InputCameraParameters { camera = UICamera() });
+		manager.priorityLayers = new LayerMask[] { 0, 1 << 9 };
 		UIElement button = Button("Play", new Vector3(0, 0, 10), new Vector3(2, 2, 1));
+		button.gameObject.layer = 9;
 		button.gameObject.SetActive(true);
 
 		Mouse(0, true);
@@ -69,10 +71,10 @@ public class InputTests : SceneTest
 		GameObject content = new GameObject("Content");
 		UIElement list = Button("List", new Vector3(0, 0, 10), new Vector3(10, 10, 1), content.transform);
 		UIDragScroll scroll = list.gameObject.AddComponent<UIDragScroll>();
-		list.gameObject.SetActive(true);
-		EngineLoop.Step();
 		scroll.lockToLimits = true;
 		UIElement.ScrollLimit = new Bounds(Vector3.zero, new Vector3(4, 4, 0));
+		list.gameObject.SetActive(true);
+		EngineLoop.Step();
 
 		Mouse(0, true);
 		Mouse(1.5f, true);
@@ -84,16 +86,25 @@ public class InputTests : SceneTest
 	}
 
 	[Fact]
-	public void TheRightButtonCancelsAnActiveElement()
+	public void TheRightButtonOrLeavingTheElementCancelsAPressAndItsReleaseIsNoClick()
 	{
 		Manager(new UIElementManager.InputCameraParameters { camera = UICamera() }, false);
 		UIElement button = Button("Play", new Vector3(0, 0, 10), new Vector3(2, 2, 1));
 		button.gameObject.SetActive(true);
 
 		Mouse(0, true);
-		Mouse(0, false, true);
+		Mouse(0, true, true);
+		Mouse(0, true, true);
+		Mouse(0, false);
 		Assert.Equal("Hover", State(button));
 		Assert.Equal(new[] { "down", "canceled" }, button.GetComponent<Recorder>().messages);
+
+		Mouse(0, true);
+		Mouse(5, true);
+		Mouse(5, false);
+		Mouse(0, false);
+		Assert.Equal("Hover", State(button));
+		Assert.Equal(new[] { "down", "canceled", "down", "canceled" }, button.GetComponent<Recorder>().messages);
 	}
 
 	[Fact]

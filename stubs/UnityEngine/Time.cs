@@ -7,11 +7,13 @@ namespace UnityEngine
 		public static float fixedDeltaTime = 0.02f;
 		public static float deltaTime { get; private set; }
 		public static float time { get; private set; }
+		public static int frameCount { get; private set; }
 
 		internal static void Advance(float unscaledDelta)
 		{
 			deltaTime = unscaledDelta * timeScale;
 			time += deltaTime;
+			frameCount++;
 		}
 
 		internal static void Reset()
@@ -20,6 +22,7 @@ namespace UnityEngine
 			fixedDeltaTime = 0.02f;
 			deltaTime = 0;
 			time = 0;
+			frameCount = 0;
 		}
 	}
 }
