@@ -274,9 +274,12 @@ public class ReviewApp: MonoBehaviour {
 			}
 		}
 
-		// campaign manager display...
+		// campaign manager display... a new version starts unrated, the same version keeps its saved state
 		totalRuns									= int.MaxValue;
-		rateState									= RateState.VersionNotYetRated;
+		if ( lastVersion != Application.version ){
+			lastVersion								= Application.version;
+			rateState								= RateState.VersionNotYetRated;
+		}
 		levelsCompletedSincePrompt					= int.MaxValue;
 	}
 	

@@ -62,8 +62,7 @@ public class SaveGameManager : MonoBehaviour {
 		}
 		actionEvents[ key ]	+= action;
 		
-		// This calls every listener for the key, not just the new one, so earlier ones run again.
-		actionEvents[ key ]( playerID, deviceID, authenticated );
+		action( playerID, deviceID, authenticated );
 	}
 	
     public static void RegistrationHelper( ref Action<string,string,bool> actionEvent, Action<string,string,bool> action ){
@@ -130,9 +129,8 @@ public class SaveGameManager : MonoBehaviour {
 			return;
 		}
 		
-		// Authenticated means the id differs from the legacy id; playerID must already be set or
-		// Equals throws.
-		authenticated		= ( playerID.Equals( playerIDLegacy ) == false );
+		// Authenticated means an id is set and differs from the legacy id.
+		authenticated		= ( playerID != null && playerID.Equals( playerIDLegacy ) == false );
 
 		// Every registered save owner reloads before the per-key callbacks run.
 		Trigger( onAwakeEvent, true );
@@ -156,7 +154,7 @@ public class SaveGameManager : MonoBehaviour {
 			return;
 		}
 
-		authenticated		= ( playerID.Equals( playerIDLegacy ) == false );
+		authenticated		= ( playerID != null && playerID.Equals( playerIDLegacy ) == false );
 
 		Trigger( onAwakeEvent, true );
 		

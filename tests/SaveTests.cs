@@ -40,15 +40,22 @@ public class SaveTests : SceneTest
 		SaveGameManager manager = Manager();
 		SaveGameManager.RegistrationHelper(ref SaveGameManager.onAwakeEvent, (p, d, a) => heard.Add("load"));
 		SaveGameManager.RegistrationHelper(ref SaveGameManager.onCloudSyncKeyValueEvent, "stats", (p, d, a) => heard.Add("stats"));
+		SaveGameManager.RegistrationHelper(ref SaveGameManager.onCloudSyncKeyValueEvent, "stats", (p, d, a) => heard.Add("stats2"));
 		SaveGameManager.RegistrationHelper(ref SaveGameManager.onCloudSyncKeyValueEvent, "*", (p, d, a) => heard.Add("any"));
+		Assert.Equal(new[] { "load", "stats", "stats2", "any" }, heard);
 		heard.Clear();
 
 		manager.gameObject.SendMessage("OnKeyValueStoreDidChange", new List<object> { "stats", "coins" });
-		Assert.Equal(new[] { "load", "stats", "any" }, heard);
+		Assert.Equal(new[] { "load", "stats", "stats2", "any" }, heard);
+
+		// A change that arrives before sign-in has no player id yet
+		typeof(SaveGameManager).GetField("playerID", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+		manager.gameObject.SendMessage("OnKeyValueStoreDidChange", new List<object> { "coins" });
+		Assert.Equal(new[] { "load", "any" }, heard.GetRange(4, 2));
 
 		manager.disableTrigger = true;
 		manager.gameObject.SendMessage("OnKeyValueStoreDidChange", new List<object> { "stats" });
-		Assert.Equal(3, heard.Count);
+		Assert.Equal(6, heard.Count);
 	}
 
 	[Fact]
@@ -193,9 +200,12 @@ public class ReviewTests : SceneTest
 		Assert.Same(Menu("RateIt"), menus.defaultMenu);
 		review.ReturnToMenu();
 
-		ReviewApp never = Review(2);
+		ReviewApp never = Review(49);
 		never.NeverPromptRateAgain();
 		never.ShowRateItPrompt();
+		Assert.Same(Menu("Main"), menus.defaultMenu);
+		never.Save(null, null, false);
+		Review(49).ShowRateItPrompt();
 		Assert.Same(Menu("Main"), menus.defaultMenu);
 
 		ReviewApp noDate = Review(2);
