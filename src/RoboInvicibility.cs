@@ -38,6 +38,9 @@ public class RoboInvicibility : MonoBehaviour
 	void Awake()
 	{
 		playerObject = GameObject.FindGameObjectWithTag("PlayerObject");
+		if(playerObject == null) { // Not a playable level: OnPostLoad sets up or destroys this object
+			return;
+		}
 		// Awake looks up "PlayerModel" while OnPostLoad uses "AnimationRootNode", so the blink
 		// target depends on which path set it last.
 		playerModelObject = playerObject.GetComponent<ChildLookup>().GetObject("PlayerModel");
@@ -46,8 +49,7 @@ public class RoboInvicibility : MonoBehaviour
 		musicController = Camera.main.GetComponent<MusicController>();
 		playerObject.GetComponent<PlayerUniqueAbilities>().AbilityRoboInvicibilityActive = false;
 
-		// ResetPowerUp subscribes OnUseItem to the consumable event, so every call adds one more
-		// handler.
+		// ResetPowerUp subscribes OnUseItem to the consumable event once, however often it runs.
 		ResetPowerUp();
 	}
 
@@ -78,6 +80,7 @@ public class RoboInvicibility : MonoBehaviour
 	public void ResetPowerUp()
 	{
 		roboOn = false;
+		warnStarted = false;
 		ArmourPersistentData armourPersistentData = Store.GetInstance().storePersistentData.armourPersistentData;
 		// abilityLevel indexes the armour array directly, so it must be a valid zero-based index.
 		roboInvincibilityTime = armourPersistentData.armour[armourPersistentData.abilityLevel].maxPower;
@@ -89,6 +92,7 @@ public class RoboInvicibility : MonoBehaviour
 		
 		TakeConsumableEvent takeConsumableEvent = gameObject.GetComponent<TakeConsumableEvent>();
 		gameObject.GetComponent<TakeConsumableEvent>().enabled = true;
+		takeConsumableEvent.useEvent -= OnUseItem;
 		takeConsumableEvent.useEvent += OnUseItem;
 	}
 	
@@ -137,7 +141,6 @@ public class RoboInvicibility : MonoBehaviour
 	{
 		// If we aren't running, dont show
 		if ( GameState.Running == false ){
-			// Re-arming here adds another OnUseItem subscription on top of the existing one.
 			ResetPowerUp();
 			return;
 		}
@@ -149,7 +152,7 @@ public class RoboInvicibility : MonoBehaviour
 		playerObject.GetComponent<PlayerPowerUp>().ActivatePowerUp(gameObject, message);
 		
 		musicController.PlayOverridingMusic(IxdeTix.util.Random.OneOf(roboMusic), 0, true);
-		// Emission is switched on at use time and not reset in RoboInvincibilityOver.
+		// Emission is switched on at use time and off in RoboInvincibilityOver.
 		playerPowerUpEffect.GetComponent<ParticleSystem>().emissionRate = 12;
 		playerPowerUpEffect.GetComponent<UVScroll>().enabled = true;
 
@@ -180,6 +183,7 @@ public class RoboInvicibility : MonoBehaviour
 		
 		gameObject.GetComponent<TakeConsumableEvent>().enabled = false;
 		
+		playerPowerUpEffect.GetComponent<ParticleSystem>().emissionRate = 0;
 		playerPowerUpEffect.GetComponent<UVScroll>().enabled = false;
 
 		gameObject.GetComponent<ShowMessageOnPowerupUsed>().HideMessage();

@@ -196,6 +196,15 @@ public class RoboTests : SceneTest
 		Assert.False(robo.GetComponent<TakeConsumableEvent>().enabled);
 		Assert.Null(robo.GetComponent<ShowMessageOnPowerupUsed>().shownMessage);
 		Assert.Equal(1f, player.transform.GetChild(0).GetComponent<Renderer>().material.color.a);
+		Assert.Equal(0f, robo.playerPowerUpEffect.GetComponent<ParticleSystem>().emissionRate);
+
+		// Re-armed outside a running game, a second use warns again
+		GameState.Running = false;
+		robo.GetComponent<TakeConsumableEvent>().useEvent();
+		GameState.Running = true;
+		robo.GetComponent<TakeConsumableEvent>().useEvent();
+		EngineLoop.Step(117);
+		Assert.Equal(1f, Weight("RoboWarn"));
 	}
 
 	[Fact]
@@ -207,6 +216,17 @@ public class RoboTests : SceneTest
 		Assert.Null(player.GetComponent<PlayerPowerUp>().activePowerUp);
 		Assert.Same(levelMusic, music.clip);
 		Assert.Equal(1f, Weight("RoboInvincibile"));
-		Assert.Equal(2, consumable.useEvent.GetInvocationList().Length);
+		Assert.Single(consumable.useEvent.GetInvocationList());
+
+		// Woken in a level with no player, it waits for the load, which removes it
+		UnityEngine.Object.Destroy(player);
+		EngineLoop.Step();
+		GameObject menuLevel = Inactive("Robo");
+		menuLevel.AddComponent<RoboInvicibility>().roboFlashTimeout = robo.roboFlashTimeout;
+		menuLevel.SetActive(true);
+		EngineLoop.Step();
+		menuLevel.GetComponent<RoboInvicibility>().OnPostLoad();
+		EngineLoop.Step();
+		Assert.False(menuLevel);
 	}
 }
