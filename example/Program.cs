@@ -93,10 +93,11 @@ static class Program
 
 		GameObject scoreObject = Child("Score", boot);
 		TextMesh hudText = Add<TextMesh>(scoreObject);
-		rankXP.hudElement = hudText;
+		StatCounter hudScore = Add<StatCounter>(scoreObject, c => c.hudElement = hudText);
 		ScoreCounter score = Add<ScoreCounter>(scoreObject, s =>
 		{
 			s.scoreCounter = rankXP;
+			s.hudDisplayScoreCounter = hudScore;
 			s.accuracyCounter = hits;
 			s.slideOnOff = scoreObject.AddComponent<SlideOnOff>();
 		});

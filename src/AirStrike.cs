@@ -93,12 +93,12 @@ public class AirStrike : MonoBehaviour
 		{
 			if(airStrikeActive)
 			{
-				// With initialDropDelay set to 0 after the first drop, a bomb drops every frame
-				// after that.
+				// After the first drop, each bomb waits bombInterval from the last one.
 				if( dropTimer >= initialDropDelay )
 				{
 					DropBomb();
-					initialDropDelay = 0;
+					initialDropDelay = bombInterval;
+					dropTimer = 0;
 				}
 			}
 		}

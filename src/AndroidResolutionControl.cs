@@ -51,7 +51,7 @@ public class AndroidResolutionControl : MonoBehaviour
 	private static void SetResolution(int width, int height)
 	{
 		//Sanity Check
-		if(currentSetHeight == 0 || currentSetWidth == 0)
+		if(height == 0 || width == 0)
 		{
 			Debug.LogError("Error Resolution is zero!!!");
 		}

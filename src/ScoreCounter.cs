@@ -32,7 +32,7 @@ public class ScoreCounter : MonoBehaviour
 	}
 
 	void Awake(){
-
+		activeCounter									= scoreCounter;
 	}
 
 	// Control Score counter slide
@@ -61,8 +61,7 @@ public class ScoreCounter : MonoBehaviour
 	// Every frame, update and score delayed scores
 	void Update()
 	{
-		// activeCounter is never assigned in this class, so this HUD mirror only runs if it is set
-		// elsewhere.
+		// The HUD display mirrors the active counter, which Awake sets to the score
 		if(activeCounter != null)
 		{
 			if(activeCounter == scoreCounter) {

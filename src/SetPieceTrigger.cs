@@ -9,11 +9,13 @@ public class SetPieceTrigger : MonoBehaviour
 	public GameObject[] setPieces;
 	public bool activeInEditMode;
 	public bool disableOnTrigger;
+	private bool previewShown;
 
 	// Enable / Disable setpieces on awake, dependant on whether we are in the editor or not
 	void Awake()
 	{
 		Trigger();
+		previewShown = activeInEditMode;
 	}
 	
 	// Trigger all the setpieces in the list
@@ -39,9 +41,8 @@ public class SetPieceTrigger : MonoBehaviour
 	// Useful only when in the editor, so the user can see what the result will be of any changes
 	void Update()
 	{
-		if(!Application.isPlaying && activeInEditMode) {
-			// Calls Trigger every editor frame, so pieces flip on and off each update while
-			// previewing.
+		if(!Application.isPlaying && activeInEditMode && !previewShown) {
+			// Flips the pieces once when the preview is switched on, and keeps that result.
 			Awake();
 		}
 	}

@@ -60,9 +60,7 @@ public class ShakeCameraEffect : MonoBehaviour {
 	// Shake less the further the camera is away, up to the fall off end distance
 	public void OnBecameVisible(){
 		if ( shakeEvent == ShakeEvent.OnBecameVisible ){
-			// Mixes the camera's local position with this object's world position, so the two only
-			// agree when the camera has no parent offset.
-			Vector3 distance		= cam.transform.localPosition - transform.position;
+			Vector3 distance		= cam.transform.position - transform.position;
 			// Lerp clamps, so 0 m gives 1, 25 m with end 50 gives 0.5, and 50 m or more gives 0.
 			float violence			= Mathf.Lerp( 1, 0, distance.magnitude / fallOffEndDistance );
 			Shake( violence );
@@ -72,13 +70,12 @@ public class ShakeCameraEffect : MonoBehaviour {
 	// On collision shake the camera
 	public void OnCollisionEnter( Collision collision){
 		if ( shakeEvent == ShakeEvent.OnCollision ){
-			Vector3 distance		= cam.transform.localPosition - transform.position;
+			Vector3 distance		= cam.transform.position - transform.position;
 
 			float range				= collisionMax - collisionMin;
 			float l					= fallOffEndDistance - fallOffStartDistance;
-			// Not clamped: with the defaults, 20 m gives 0.25, 50 m gives 0.1, 10 m gives 0.3 and
-			// 80 m gives -0.05.
-			float violance			= collisionMax - ( ( ( distance.magnitude - fallOffStartDistance ) / l ) * range );
+			// Clamped: with the defaults, 20 m or less gives 0.25 and 50 m or more gives 0.1.
+			float violance			= Mathf.Clamp( collisionMax - ( ( ( distance.magnitude - fallOffStartDistance ) / l ) * range ), collisionMin, collisionMax );
 
 			Shake( violance );
 		}

@@ -86,6 +86,7 @@ public class SharedBulletTracer : MonoBehaviour
 	void OnPostLoad()
 	{
 		vectorLine				= null;
+		Initialise();
 	}
 	
 	// Spawn a fresh tracer from the object pool, setting up the points in the line, textures etc
@@ -134,7 +135,7 @@ public class SharedBulletTracer : MonoBehaviour
 			startAnchor[lineIndex].start	+= startAnchor[lineIndex].transform.position;
 			_start							= startAnchor[lineIndex].start;
 		} else {
-			// Reached only when _startAnchor is null, so this line throws.
+			// A destroyed anchor still holds the start it was last given.
 			_start				= _startAnchor.start;
 		}
 

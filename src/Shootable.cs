@@ -153,8 +153,8 @@ public partial class Shootable : MonoBehaviour
 			return;
 		}
 		
-		// damageParameters is one reused object, so hits close together overwrite each other
-		// before the delayed broadcast.
+		// A new object for each hit, so hits close together keep their own damage until the delayed broadcast.
+		damageParameters					= new Health.OnDamagedParameters();
 		damageParameters.damage 			= parameters.damage * damageMultiplier;
 		damageParameters.damageType 		= parameters.damageType;
 		damageParameters.shootable 			= this;

@@ -43,8 +43,8 @@ public partial class Spawn : MonoBehaviour
 	}
 
 	void OnTriggerEnter( Collider otherCollider ){
-		// attachedRigidbody is null for colliders without a rigidbody, which throws here.
-		if ( spawnParameters.checkpointType == CheckpointType.DropOff && otherCollider.attachedRigidbody.isKinematic == false ){
+		// Only a moving body drops off; a collider without a rigidbody does not.
+		if ( spawnParameters.checkpointType == CheckpointType.DropOff && otherCollider.attachedRigidbody != null && otherCollider.attachedRigidbody.isKinematic == false ){
 			Spawn.Trigger(spawnParameters.spawnLocation, spawnParameters.usePlayerPosition, spawnParameters.resetCameraY);
 		}
 	}

@@ -102,16 +102,15 @@ public partial class SpawnObject : MonoBehaviour
 	}
 	
 	// This event is triggered when a trigger that is asigned as a parent of this triggers.. Still 100% reliable, but will work
-	void OnTiggerEnter(){
-		// Unity looks for OnTriggerEnter, so this method is not called by physics under this name.
+	void OnTriggerEnter(){
 		if( spawnOn == SpawnOn.Trigger) OnKill(false);
 	}
 
 	// Spawn on death, and undo killtriggered on the next frame
 	private void OnKill(bool gameOver)
 	{
-		// Because spawnOn can't equal both values, this condition is always true.
-		if(!gameOver || spawnOn != SpawnOn.Death || spawnOn != SpawnOn.DeathTimeout) {
+		// A game over spawns nothing on death
+		if(!gameOver || spawnOn != SpawnOn.Death && spawnOn != SpawnOn.DeathTimeout) {
 			killTriggered = true;
 			OnSpawn();
 			// killTriggered is cleared 0.1 s later, so death-timeout spawning must start within

@@ -74,8 +74,9 @@ public class ShootableTests : SceneTest
 		Assert.Equal("Sparks", spawned.effect.name);
 
 		shootable.Shot(Shot(-5));
+		shootable.Shot(Shot(3));
 		EngineLoop.Step();
-		Assert.Equal(new[] { 20f, 0f }, listener.damage);
+		Assert.Equal(new[] { 20f, 0f, 6f }, listener.damage);
 	}
 
 	[Fact]
@@ -155,6 +156,11 @@ public class SpawnTests : SceneTest
 		onCollision.gameObject.SendMessage("OnKill", false);
 		Assert.Equal(2, Copies("Rubble").Count);
 		Assert.Equal(new Vector3(1, 2, 3), Copies("Rubble")[0].transform.position);
+
+		SpawnObject onTrigger = Spawner(SpawnObject.SpawnOn.Trigger, "Sparks");
+		onTrigger.gameObject.SetActive(true);
+		onTrigger.gameObject.SendMessage("OnTriggerEnter");
+		Assert.Single(Copies("Sparks"));
 	}
 
 	[Fact]
@@ -198,6 +204,7 @@ public class SpawnTests : SceneTest
 		Collider still = new GameObject("Still").AddComponent<Collider>();
 		still.gameObject.AddComponent<Rigidbody>().isKinematic = true;
 		spawn.gameObject.SendMessage("OnTriggerEnter", still);
+		spawn.gameObject.SendMessage("OnTriggerEnter", new GameObject("Wall").AddComponent<Collider>());
 		Assert.Null(Spawn.checkpointLocation);
 
 		Collider moving = new GameObject("Moving").AddComponent<Collider>();

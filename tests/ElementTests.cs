@@ -143,6 +143,15 @@ public class UIHelperTests : SceneTest
 		Assert.True(piece.activeSelf);
 		Assert.False(trigger.activeSelf);
 
+		// Previewed in the editor, the pieces flip once and stay so
+		Application.isPlaying = false;
+		SetPieceTrigger preview = new GameObject("Preview").AddComponent<SetPieceTrigger>();
+		preview.setPieces = new[] { piece };
+		preview.activeInEditMode = true;
+		EngineLoop.Step(4);
+		Application.isPlaying = true;
+		Assert.False(piece.activeSelf);
+
 		GameObject target = new GameObject("Target");
 		Recorder heard = target.AddComponent<Recorder>();
 		GameObject visible = Inactive("Visible");

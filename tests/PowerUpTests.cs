@@ -5,7 +5,7 @@ using Xunit;
 public class PowerUpTests : SceneTest
 {
 	[Fact]
-	public void CameraShakesAreFullAtStartWeakerWithDistanceAndCanGoNegativeBeyondTheFallOff()
+	public void CameraShakesAreFullAtStartWeakerWithDistanceAndKeptInRangeBeyondTheFallOff()
 	{
 		GameObject cameraObject = new GameObject("Camera") { tag = "CameraObject" };
 		Animation shakes = cameraObject.AddComponent<Animation>();
@@ -32,7 +32,7 @@ public class PowerUpTests : SceneTest
 		Assert.Equal(0.5f, shakes["Shake"].weight, 3);
 
 		Effect(ShakeCameraEffect.ShakeEvent.OnCollision, 80).OnCollisionEnter(new Collision());
-		Assert.Equal(-0.05f, shakes["Shake"].weight, 3);
+		Assert.Equal(0.1f, shakes["Shake"].weight, 3);
 	}
 
 	static void RocketStore(bool seekable)
@@ -81,6 +81,7 @@ public class PowerUpTests : SceneTest
 		AirStrike strike = go.AddComponent<AirStrike>();
 		strike.bombCount = 3;
 		strike.initialDropDelay = 0.1f;
+		strike.bombInterval = 0.1f;
 		go.SetActive(true);
 		EngineLoop.Step(10);
 		Assert.Equal(3, strike.bombCount);
@@ -89,8 +90,8 @@ public class PowerUpTests : SceneTest
 		EngineLoop.Step(4);
 		Assert.Equal(3, strike.bombCount);
 		EngineLoop.Step(4);
-		Assert.True(strike.bombCount < 3);
-		EngineLoop.Step(5);
+		Assert.Equal(2, strike.bombCount);
+		EngineLoop.Step(15);
 		Assert.Equal(0, strike.bombCount);
 		Assert.False(strike.enabled);
 	}
@@ -114,8 +115,10 @@ public class PowerUpTests : SceneTest
 		Assert.Equal(line.colors[0].r, line.colors[2].r);
 		Assert.Equal(2 * new SineColorGradient { colorA = new Color(0, 0, 0, 1), colorB = new Color(1, 1, 1, 1) }.Evaluate(0.5f).r, line.colors[0].r, 3);
 
+		go.SendMessage("OnPostLoad");
 		tracers.SpawnTracer(Vector3.zero, new Vector3(0, 0, 10), 0);
 		Assert.Equal(0, Field<int>(tracers, "lastTracerIndex"));
+		Assert.Equal(0.4f, Field<VectorLine>(tracers, "vectorLine").uvs[2].x);
 	}
 }
 

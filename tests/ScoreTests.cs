@@ -19,6 +19,7 @@ public class ScoreTests : SceneTest
 		ScoreCounter score = go.AddComponent<ScoreCounter>();
 		score.scoreCounter = hud = Counter("ScoreHud");
 		score.accuracyCounter = Counter("Accuracy");
+		score.hudDisplayScoreCounter = Counter("HudDisplay");
 		score.slideOnOff = go.AddComponent<SlideOnOff>();
 		go.SetActive(true);
 		score.ResetScore();
@@ -44,6 +45,8 @@ public class ScoreTests : SceneTest
 
 		score.AddScoreImmediate(5);
 		Assert.Equal(80, hud.Count);
+		EngineLoop.Step();
+		Assert.Equal("80", score.hudDisplayScoreCounter.hudElement.text);
 	}
 
 	[Fact]
