@@ -60,8 +60,11 @@ public class ActivateUIElement : MonoBehaviour
 			return;
 		}
 		
-		// Counts down in real frame time before activation.
-		delay -= Time.deltaTime;
+		// Counts down in real frame time before activation, or in game time below.
+		if( !useGameTime )
+		{
+			delay -= Time.deltaTime;
+		}
 		
 		if( delay <= 0 )
 		{
@@ -71,8 +74,6 @@ public class ActivateUIElement : MonoBehaviour
 		}
 		else if( useGameTime )
 		{
-			// With useGameTime the delay also drops by the game clock, so it runs down faster than
-			// in real time alone.
 			delay -= TimeKeeper.deltaTime;
 		}	
 	}

@@ -122,7 +122,7 @@ public class UIMenuManager : MonoBehaviour
 	{
 		// Menus are only built when hideAllOnStart is set; otherwise Initialise has to be called
 		// elsewhere before any ShowMenu.
-		if(hideAllOnStart)
+		if(hideAllOnStart && !initialised)
 		{
 			Initialise();
 		}	
@@ -174,7 +174,7 @@ public class UIMenuManager : MonoBehaviour
 		{
 			// Pushing the menu already shown adds nothing, so the stack never records the same
 			// menu twice in a row from this path.
-			if(menu != defaultMenu)//push default menu to stack only when leaving it
+			if(menu != defaultMenu && defaultMenu != null)//push default menu to stack only when leaving it
 			{
 				menuStack.Add(defaultMenu);
 			}
@@ -197,7 +197,8 @@ public class UIMenuManager : MonoBehaviour
 		}
 		
 		// With Pop or Clear the given menu is still shown and becomes defaultMenu, replacing the
-		// popped one.
+		// popped one, which is deactivated as any menu left is.
+		LeaveMenu(menu);
 		menu.gameObject.SetActiveRecursively(true);
 		
 		defaultMenu = menu;
@@ -260,6 +261,7 @@ public class UIMenuManager : MonoBehaviour
 			}
 			
 			//Now set default as the menu to pop to
+			LeaveMenu(menu);
 			defaultMenu = menu;
 			
 			//remove from stack
@@ -274,6 +276,16 @@ public class UIMenuManager : MonoBehaviour
 		if(onUIMenuChanged != null)
 		{
 			onUIMenuChanged(null, defaultMenu);
+		}
+	}
+	
+	//Deactivate the menu being left for another, unless it stays as the background
+	private void LeaveMenu(UIMenu menu)
+	{
+		if(defaultMenu != null && defaultMenu != menu && defaultMenu != menuBackground)
+		{
+			defaultMenu.Deactivate();
+			defaultMenu.gameObject.SetActiveRecursively(false);
 		}
 	}
 	

@@ -119,9 +119,9 @@ public class UIHelperTests : SceneTest
 		activator.useGameTime = true;
 		activator.delay = 0.1f;
 		element.gameObject.SetActive(true);
-		EngineLoop.Step();
+		EngineLoop.Step(4);
 		Assert.True(element.disabled);
-		EngineLoop.Step(6);
+		EngineLoop.Step(4);
 		Assert.False(element.disabled);
 
 		GameObject holder = new GameObject("Holder");

@@ -44,13 +44,19 @@ public class MenuTests : SceneTest
 		manager.ShowMenu("Options", UIMenuManager.StackOptions.Push);
 		EngineLoop.Step();
 		Assert.True(options.gameObject.activeSelf);
+		Assert.False(main.gameObject.activeSelf);
 		Assert.Same(options, manager.defaultMenu);
 
 		manager.PopMenu();
 		Assert.Same(main, manager.defaultMenu);
 		Assert.True(main.gameObject.activeSelf);
+		Assert.False(options.gameObject.activeSelf);
 		Assert.Equal((options, main), changes[1]);
 		Assert.Equal((null, main), changes[2]);
+
+		// The first menu was shown with nothing before it, so there is nothing more to pop
+		manager.PopMenu();
+		Assert.Same(main, manager.defaultMenu);
 	}
 }
 
