@@ -37,8 +37,7 @@ public class UIElement : MonoBehaviour
 				return;
 			}
 			
-			// Only the first entry is checked for null; a null later in the array will throw in
-			// the loop.
+			// Only the first entry is checked here; a null later in the array is skipped in the loop.
 			if( animations.Length == 0 || animations[0] == null )
 			{
 				Debug.LogWarning( target.gameObject.name + " checkUIElement transitions\nNo animation set for transition from " + fromState.ToString() + " to " + toState.ToString());
@@ -55,6 +54,7 @@ public class UIElement : MonoBehaviour
 			
 			foreach(AnimationClip _animation in animations)
 			{
+				if(_animation == null) continue;
 				target[_animation.name].time = 0;				
 				if(firstAnimation)
 				{
@@ -163,7 +163,7 @@ public class UIElement : MonoBehaviour
 		// Only the first matching from/to pair is used; later duplicates never play.
 		foreach(UIElementTransition transition in transitions)
 		{
-			if(transition.fromState == fromState && transition.toState == toState)
+			if(transition.fromState == fromState && transition.toState == toState && animationComponent != null)
 			{
 				transition.Trigger(animationComponent, instantTransition, this.debugState);
 				return;
@@ -199,8 +199,7 @@ public class UIElement : MonoBehaviour
 			//Suspend transitions is set by other events that change the state of the element
 			if(!suspendTransitions)
 			{
-				// Stored so LateUpdate can replay this transition as instant on the following
-				// frame.
+				// Stored so LateUpdate can trigger this transition again after the state clip.
 				pendingTransition = new TransitionRequest(state, newState, instantTransition);
 				
 				this.TriggerTransition(state, newState, instantTransition);
@@ -219,10 +218,9 @@ public class UIElement : MonoBehaviour
 	public void LateUpdate()
 	{
 		
-		if( animationComponent != null )
+		// Plays the clip named after the state (Disabled, Normal, Hover, Active) where there is one
+		if( animationComponent != null && animationComponent[ state.ToString() ] != null )
 		{
-			// Requires a clip named after each state (Disabled, Normal, Hover, Active); a missing
-			// clip makes the indexer return null and throw.
 			animationComponent.Play( animationComponent[ state.ToString() ].name );
 		}
 		
@@ -232,7 +230,7 @@ public class UIElement : MonoBehaviour
 			this.TriggerTransition(
 				pendingTransition.stateFrom,
 				pendingTransition.stateTo,
-				true);
+				pendingTransition.instantTransition);
 		}
 		
 		// Cleared every frame, so a request survives for at most one LateUpdate.
@@ -246,8 +244,8 @@ public class UIElement : MonoBehaviour
 	public void InputDown(UIElementInputData inputData)
 	{
 		// When the current element passes activation to its children, the element itself ignores
-		// the event and only the children react.
-		if( inputData.CurrentElement.activateChildrenWhileActive && this != inputData.CurrentElement )
+		// the event and only the children react. A disabled element ignores input.
+		if( disabled || inputData.CurrentElement.activateChildrenWhileActive && this != inputData.CurrentElement )
 		{
 			return;
 		}
@@ -257,7 +255,7 @@ public class UIElement : MonoBehaviour
 	
 	public void InputUp(UIElementInputData inputData)
 	{
-		if( inputData.CurrentElement.activateChildrenWhileActive && this != inputData.CurrentElement )
+		if( disabled || inputData.CurrentElement.activateChildrenWhileActive && this != inputData.CurrentElement )
 		{
 			return;
 		}
@@ -277,7 +275,7 @@ public class UIElement : MonoBehaviour
 	
 	public void InputHoverBegin(UIElementInputData inputData)
 	{
-		if( inputData.CurrentElement.activateChildrenWhileActive && this != inputData.CurrentElement )
+		if( disabled || inputData.CurrentElement.activateChildrenWhileActive && this != inputData.CurrentElement )
 		{
 			return;
 		}
@@ -295,6 +293,11 @@ public class UIElement : MonoBehaviour
 	{
 		//Used to allow Hover transition from a parent to a child without the child triggering its own transition
 		
+		if( disabled )
+		{
+			return;
+		}
+		
 		pendingTransition = null;
 		
 		ChangeState(UIElementState.Hover);	
@@ -303,7 +306,12 @@ public class UIElement : MonoBehaviour
 	public void InputHoverEnd(UIElementInputData inputData)
 	{
 		// Unlike the other handlers there is no activateChildrenWhileActive check, so hover end
-		// always returns to Normal.
+		// returns to Normal unless the element is disabled.
+		if( disabled )
+		{
+			return;
+		}
+		
 		Debug.LogWarning(this.name + " Hover ended by " + inputData.CurrentElement.name);
 		
 		ChangeState(UIElementState.Normal);

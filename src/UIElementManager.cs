@@ -353,11 +353,11 @@ public class UIElementManager : MonoBehaviour
 
         if (inputCameras != null && activeElements != null && hoverElements != null)
         {
-            // Needs priorityLayers to hold at least one entry. The comparison uses the raw bit
-            // value of the first mask, not a layer index.
-            ignoreInputElements.RemoveAll(e => e.layerPriority < priorityLayers[0].value);
+            // With no priority layers nothing is dropped. The comparison uses the raw bit value of
+            // the first mask, not a layer index.
+            ignoreInputElements.RemoveAll(e => priorityLayers.Length > 0 && e.layerPriority < priorityLayers[0].value);
 
-            activeElements.RemoveAll(e => e.layerPriority < priorityLayers[0].value);
+            activeElements.RemoveAll(e => priorityLayers.Length > 0 && e.layerPriority < priorityLayers[0].value);
             tempActiveElements.Clear();
             tempActiveElements.AddRange(activeElements);
             activeElements.Clear();
@@ -380,7 +380,7 @@ public class UIElementManager : MonoBehaviour
 
             int inputs = 0;
             
-            if (dontDetectInputOnTransition || uiMenuManager == null ? false : uiMenuManager.defaultMenu != null ? uiMenuManager.defaultMenu.transitionState != UITransitionState.IDLE : false)
+            if (dontDetectInputOnTransition && (uiMenuManager == null ? false : uiMenuManager.defaultMenu != null ? uiMenuManager.defaultMenu.transitionState != UITransitionState.IDLE : false))
             {
                 foreach (UIElement e in ignoreInputElements)
                     e.InputIgnored();
@@ -396,10 +396,11 @@ public class UIElementManager : MonoBehaviour
                     if (UIInput.IsElementActive(UIInput.Actions.SUBMIT_START))
                     {
                         // get input
-                        UIElement.inputData.Set(UIInput.Actions.CANCEL, !dontDetectInputOnTransition && Input.GetMouseButton(1));
-                        UIElement.inputData.Set(UIInput.Actions.SUBMIT_LEFT, !dontDetectInputOnTransition && Input.GetMouseButton(0));
-                        UIElement.inputData.Set(UIInput.Actions.SUBMIT_RIGHT, !dontDetectInputOnTransition && Input.GetMouseButton(1));
-                        UIElement.inputData.Set(UIInput.Actions.SUBMIT_UP, Input.GetMouseButton(2));
+                        UIElement.inputData.Set(UIInput.Actions.CANCEL, Input.GetMouseButton(1));
+                        UIElement.inputData.Set(UIInput.Actions.SUBMIT, Input.GetMouseButton(0));
+                        UIElement.inputData.Set(UIInput.Actions.SUBMIT_LEFT, Input.GetMouseButton(2));
+                        UIElement.inputData.Set(UIInput.Actions.SUBMIT_RIGHT, Input.GetMouseButton(3));
+                        UIElement.inputData.Set(UIInput.Actions.SUBMIT_UP, Input.GetMouseButton(4));
                         UIElement.inputData.Set(UIInput.Actions.SUBMIT_DOWN, Input.GetMouseButton(3));
                         UIElement.inputData.Set(UIInput.Actions.SUBMIT_START, Input.GetMouseButton(4));
 
@@ -475,8 +476,8 @@ public class UIElementManager : MonoBehaviour
 
                                 }
 
-                                // Rewrites the action mapping after each camera slot, so later
-                                // cameras read these button assignments, not the ones set above.
+                                // Reads the buttons again after each camera slot, so an action one
+                                // camera used up is there for the next.
                                 UIElement.inputData.Set(UIInput.Actions.CANCEL, Input.GetMouseButton(1));
                                 UIElement.inputData.Set(UIInput.Actions.SUBMIT, Input.GetMouseButton(0));
                                 UIElement.inputData.Set(UIInput.Actions.SUBMIT_LEFT, Input.GetMouseButton(2));

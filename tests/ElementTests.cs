@@ -46,9 +46,9 @@ public class ElementTests : SceneTest
 		Assert.False(animation.IsPlaying("Shrink"));
 		Assert.True(element.gameObject.activeSelf);
 
-		// LateUpdate settles the pending transition instantly, then plays the state's clip.
+		// LateUpdate plays the state's clip, then the pending transition again as it was asked for.
 		EngineLoop.Step();
-		Assert.False(animation.IsPlaying("FadeOut"));
+		Assert.True(animation.IsPlaying("FadeOut"));
 		Assert.Null(Field<object>(element, "pendingTransition"));
 		EngineLoop.Step();
 		Assert.True(animation.IsPlaying("Disabled"));
@@ -87,6 +87,11 @@ public class ElementTests : SceneTest
 		Assert.Equal("Hover", State(parent));
 		parent.InputHoverEnd(onParent);
 		Assert.Equal("Normal", State(parent));
+
+		parent.Disable(true);
+		parent.InputDown(onParent);
+		parent.InputHoverBegin(onParent);
+		Assert.Equal("Disabled", State(parent));
 	}
 
 	[Fact]

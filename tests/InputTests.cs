@@ -12,13 +12,12 @@ public class InputTests : SceneTest
 		return cameraObject.AddComponent<Camera>();
 	}
 
-	void Manager(UIElementManager.InputCameraParameters input, bool detectOnTransition = true)
+	void Manager(UIElementManager.InputCameraParameters input)
 	{
 		GameObject go = Inactive("UIElementManager");
 		manager = go.AddComponent<UIElementManager>();
 		manager.inputCameras = new[] { input };
-		manager.priorityLayers = new LayerMask[] { 0 };
-		manager.dontDetectInputOnTransition = detectOnTransition;
+		manager.priorityLayers = new LayerMask[0];
 		go.SetActive(true);
 	}
 
@@ -53,7 +52,9 @@ public class InputTests : SceneTest
 		button.gameObject.layer = 9;
 		button.gameObject.SetActive(true);
 
-		Mouse(0, true);
+		Input.mousePosition = Vector3.zero;
+		Input.SetMouseButton(0, true);
+		EngineLoop.Step();
 		Assert.Equal("Active", State(button));
 		Assert.Contains(button, Field<List<UIElement>>(manager, "activeElements"));
 		Mouse(0, false);
@@ -88,7 +89,7 @@ public class InputTests : SceneTest
 	[Fact]
 	public void TheRightButtonOrLeavingTheElementCancelsAPressAndItsReleaseIsNoClick()
 	{
-		Manager(new UIElementManager.InputCameraParameters { camera = UICamera() }, false);
+		Manager(new UIElementManager.InputCameraParameters { camera = UICamera() });
 		UIElement button = Button("Play", new Vector3(0, 0, 10), new Vector3(2, 2, 1));
 		button.gameObject.SetActive(true);
 
@@ -121,7 +122,16 @@ public class InputTests : SceneTest
 		Assert.Same(camera, manager.inputCameras[0].camera);
 		Assert.Equal("Normal", State(button));
 
+		// Nor while the menu shown is in a transition
+		UIMenu menu = new GameObject("Menu").AddComponent<UIMenu>();
+		manager.uiMenuManager = new GameObject("Menus").AddComponent<UIMenuManager>();
+		manager.uiMenuManager.defaultMenu = menu;
+		menu.transitionState = UITransitionState.TRANSITION_ON;
 		button.gameObject.layer = 0;
+		Mouse(0, true);
+		Assert.Equal("Normal", State(button));
+
+		menu.transitionState = UITransitionState.IDLE;
 		Mouse(0, true);
 		Assert.Equal("Active", State(button));
 	}
