@@ -355,9 +355,10 @@ public class UIElementManager : MonoBehaviour
         {
             // With no priority layers nothing is dropped. The comparison uses the raw bit value of
             // the first mask, not a layer index.
-            ignoreInputElements.RemoveAll(e => priorityLayers.Length > 0 && e.layerPriority < priorityLayers[0].value);
+            int minimumPriority = priorityLayers.Length > 0 ? priorityLayers[0].value : int.MinValue;
+            ignoreInputElements.RemoveAll(e => e.layerPriority < minimumPriority);
 
-            activeElements.RemoveAll(e => priorityLayers.Length > 0 && e.layerPriority < priorityLayers[0].value);
+            activeElements.RemoveAll(e => e.layerPriority < minimumPriority);
             tempActiveElements.Clear();
             tempActiveElements.AddRange(activeElements);
             activeElements.Clear();
