@@ -72,9 +72,9 @@ public class Health : MonoBehaviour
 	private const float MIN_HEALTH_DISTANCE = 80f;
 
 	/// <summary>
-	/// Equal to float.MaxValue, so any real distance compares as smaller.
+	/// Any real distance compares as smaller.
 	/// </summary>
-	private const float DEFAULT_DISTANCE = 3.40282347E+38f;
+	private const float DEFAULT_DISTANCE = float.MaxValue;
 
 	/// <summary>
 	/// Static scratch list and frame cache shared by every Health, which lets a value be worked out

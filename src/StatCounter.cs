@@ -42,7 +42,7 @@ public class StatCounter : MonoBehaviour
 	// Used for initialisation but ignoring the hud text
 	public void SetCountIgnoreText( int value ){
 		if ( infinity ){
-			count	= 1.0f / 0.0f;
+			count	= double.PositiveInfinity;
 		} else {
 			count	= value;
 		}
@@ -56,7 +56,7 @@ public class StatCounter : MonoBehaviour
 			infinity	= value;
 
 			if ( infinity ){
-				count	= 1.0f / 0.0f;
+				count	= double.PositiveInfinity;
 			}
 		}
 	}
@@ -82,7 +82,7 @@ public class StatCounter : MonoBehaviour
 	}
 
 	public void SetAndSaveValue( double value ){
-		count	= infinity ? 1.0f / 0.0f : value;
+		count	= infinity ? double.PositiveInfinity : value;
 		SetHudText();
 	}
 

@@ -36,8 +36,7 @@ public class StatCounterFloat : MonoBehaviour
 	// Used for initialisation but ignoring the hud text
 	public void SetCountIgnoreText( float value ){
 		if ( infinity ){
-			// 1 / 0 in float is positive infinity.
-			floatValue	= 1.0f / 0.0f;
+			floatValue	= float.PositiveInfinity;
 		} else {
 			floatValue = value;
 		}
@@ -52,7 +51,7 @@ public class StatCounterFloat : MonoBehaviour
 			if ( infinity ){
 				// Turning infinity on replaces the value; turning it off leaves the infinite value
 				// in place.
-				floatValue	= 1.0f / 0.0f;
+				floatValue	= float.PositiveInfinity;
 			}
 		}
 	}
@@ -76,7 +75,7 @@ public class StatCounterFloat : MonoBehaviour
 		set{
 
 			// An int of 7 gives 0.7, rounded to 1; 25 gives 2.5, kept as is.
-			floatValue = (((float)value) / 10.0f );
+			floatValue = value / 10.0f;
 			if ( floatValue < 1.0f ){
 				floatValue = Mathf.Round( floatValue );
 			}
