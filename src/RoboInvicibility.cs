@@ -91,7 +91,7 @@ public class RoboInvicibility : MonoBehaviour
 		playerAnimation.SetLayerWeight("LowerAnim", "RoboInvincibile", 1.0f);
 		
 		TakeConsumableEvent takeConsumableEvent = gameObject.GetComponent<TakeConsumableEvent>();
-		gameObject.GetComponent<TakeConsumableEvent>().enabled = true;
+		takeConsumableEvent.enabled = true;
 		takeConsumableEvent.useEvent -= OnUseItem;
 		takeConsumableEvent.useEvent += OnUseItem;
 	}
@@ -107,9 +107,9 @@ public class RoboInvicibility : MonoBehaviour
 				
 				// Right after the reset above, timer equals speed, so time is 1 / 1.05, about
 				// 0.952, and transparancy is about 0.048.
-				float time = timer / invincibilityEffect.speed / 1.05f;;
+				float time = timer / invincibilityEffect.speed / 1.05f;
 				
-				invincibilityEffect.transparancy = (1 - time) * 1.0f;
+				invincibilityEffect.transparancy = 1 - time;
 				Blinker.Blink(playerModelObject, invincibilityEffect);
 			}
 			
@@ -144,7 +144,7 @@ public class RoboInvicibility : MonoBehaviour
 			ResetPowerUp();
 			return;
 		}
-		message = (InfoMessage)gameObject.GetComponent<ShowMessageOnPowerupUsed>().ShowMessage();
+		message = gameObject.GetComponent<ShowMessageOnPowerupUsed>().ShowMessage();
 
 		playerAnimation.SetLayerWeight("LowerAnim", "RoboInvincibile", 0.0f);
 		playerAnimation.SetLayerWeight("LowerAnim", "RoboWarn", 0.0f);

@@ -56,9 +56,9 @@ public class SharedBulletTracer : MonoBehaviour
 		// Places 2 points per segment on a unit circle; a tracerSegments of 0 leaves an empty
 		// line.
 		for(int i = 0; i < tracerSegments*2; i++) {
-			points[i].x = Mathf.Cos((float)(i*Mathf.PI*2) / ((float)tracerSegments*2));
+			points[i].x = Mathf.Cos(i*Mathf.PI*2 / (tracerSegments*2));
 			points[i].y = .1f; // to alert me when things are initialised wrong
-			points[i].z = Mathf.Sin((float)(i*Mathf.PI*2) / ((float)tracerSegments*2));
+			points[i].z = Mathf.Sin(i*Mathf.PI*2 / (tracerSegments*2));
 		}
 		// The first segment's two points start at the origin.
 		points[0] = new Vector2(0.0f, 0.0f);
@@ -199,7 +199,7 @@ public class SharedBulletTracer : MonoBehaviour
 		}
 		// Squared distance over 900, so 30 m gives t = 1 and 15 m gives 0.25; with no anchor, t is
 		// 0.
-		float t									= ( delta.sqrMagnitude - 0 ) / ( 30 * 30 - 0 );
+		float t									= delta.sqrMagnitude / ( 30 * 30 );
 
 		vectorLine.colors[0] 					= sineGradient.Evaluate ( t + 0.5f / sineGradient.colorOffset );
 		vectorLine.colors[1] 					= sineGradient.Evaluate ( t - 0.4f / sineGradient.colorOffset );
