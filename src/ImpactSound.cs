@@ -18,10 +18,7 @@ public class ImpactSound : MonoBehaviour
 	{
 	}
 
-	/// <summary>
-	/// Unity only calls OnTriggerEnter, so this name never receives trigger messages.
-	/// </summary>
-	private void OnTiggerEnter(Collider otherCollider)
+	private void OnTriggerEnter(Collider otherCollider)
 	{
 	}
 

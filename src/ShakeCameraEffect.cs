@@ -73,11 +73,11 @@ public class ShakeCameraEffect : MonoBehaviour {
 			Vector3 distance		= cam.transform.position - transform.position;
 
 			float range				= collisionMax - collisionMin;
-			float l					= fallOffEndDistance - fallOffStartDistance;
+			float fallOffLength		= fallOffEndDistance - fallOffStartDistance;
 			// Clamped: with the defaults, 20 m or less gives 0.25 and 50 m or more gives 0.1.
-			float violance			= Mathf.Clamp( collisionMax - ( ( ( distance.magnitude - fallOffStartDistance ) / l ) * range ), collisionMin, collisionMax );
+			float violence			= Mathf.Clamp( collisionMax - ( ( ( distance.magnitude - fallOffStartDistance ) / fallOffLength ) * range ), collisionMin, collisionMax );
 
-			Shake( violance );
+			Shake( violence );
 		}
 	}
 }

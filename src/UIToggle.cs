@@ -26,13 +26,13 @@ public class UIToggle : MonoBehaviour
 		//dummy contrustor for serialisaiton
 		public ToggleState(){}
 		
-		public void Inisitalise()
+		public void Initialise()
 		{
 			SetLayerVariables();
 			QuietDeactivate();
 		}
 		
-		public void InisitaliseAudio(AudioSource audioNode)
+		public void InitialiseAudio(AudioSource audioNode)
 		{
 			this.audioNode = audioNode;
 		}
@@ -141,8 +141,8 @@ public class UIToggle : MonoBehaviour
 		{
 			// Every state starts quietly deactivated before the chosen state is activated with
 			// sound and events.
-			state.Inisitalise();
-			state.InisitaliseAudio(audioNode);
+			state.Initialise();
+			state.InitialiseAudio(audioNode);
 		};
 		// The current index is deactivated and then reactivated here, so its deactivate and
 		// activate events both fire at startup.
