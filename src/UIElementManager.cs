@@ -381,7 +381,7 @@ public class UIElementManager : MonoBehaviour
 
             int inputs = 0;
             
-            if (dontDetectInputOnTransition && (uiMenuManager == null ? false : uiMenuManager.defaultMenu != null ? uiMenuManager.defaultMenu.transitionState != UITransitionState.IDLE : false))
+            if (dontDetectInputOnTransition && uiMenuManager != null && uiMenuManager.defaultMenu != null && uiMenuManager.defaultMenu.transitionState != UITransitionState.IDLE)
             {
                 foreach (UIElement e in ignoreInputElements)
                     e.InputIgnored();
