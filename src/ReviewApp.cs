@@ -241,21 +241,21 @@ public class ReviewApp: MonoBehaviour {
 
 			// attempt to fix situations where the save is corrupt and the data is resetting ( not totally correct, but should help )
 			float lastPromptHourLoad				= SaveLoad.GetFloat( ID_RATE_LAST_PROMPTED_HOUR );
-			int totalRunslLoad						= SaveLoad.GetInt( ID_RATE_TOTAL_RUNS );
+			int totalRunsLoad						= SaveLoad.GetInt( ID_RATE_TOTAL_RUNS );
 			int levelsCompletedLoad					= SaveLoad.GetInt( ID_RATE_LEVELS_COMPLETED );
 
-			Debug.Log ("Rating loaded, sais: " + lastVersion + ", " + ratedVersions.Count + ", " + rateState.ToString() + ": " + firstRanHour + ", " + lastPromptHourLoad + ", " + totalRunslLoad + ", " + levelsCompletedLoad );
+			Debug.Log ("Rating loaded, sais: " + lastVersion + ", " + ratedVersions.Count + ", " + rateState.ToString() + ": " + firstRanHour + ", " + lastPromptHourLoad + ", " + totalRunsLoad + ", " + levelsCompletedLoad );
 
 			bool dataCorrupt						= false;
 
 			// if we have no data, but we are past the first hour, then we are corrupt - not entirely true, as we might have got some point of data we have to work with
-			if ( firstRanHour > 1.0f && hoursBetweenRatingReminder > 1.0f && ( ratedVersions.Count < 1 || totalRunslLoad < 1 || levelsCompletedLoad < 1 ) ) {
+			if ( firstRanHour > 1.0f && hoursBetweenRatingReminder > 1.0f && ( ratedVersions.Count < 1 || totalRunsLoad < 1 || levelsCompletedLoad < 1 ) ) {
 				dataCorrupt							= true;
 			}
 
 			if ( dataCorrupt == false ){
 				lastPromptedHour					= lastPromptHourLoad;
-				totalRuns							= totalRunslLoad;
+				totalRuns							= totalRunsLoad;
 				levelsCompletedSincePrompt			= levelsCompletedLoad;
 
 				// notify supersonic of the prompt hour re-load in

@@ -26,12 +26,12 @@ public class UIElement : MonoBehaviour
 		/// An instant transition only stops the Animation; the pose reached comes from the state
 		/// clip played in LateUpdate.
 		/// </summary>
-		public void Trigger(Animation target, bool instantTrasition, bool debug)
+		public void Trigger(Animation target, bool instantTransition, bool debug)
 		{
 			if(debug) { Debug.Log(" Trigger transition from " + fromState.ToString() + " to " + toState.ToString()); }
 			
 			//If instant transition required then move straight into position and return
-			if(instantTrasition)
+			if(instantTransition)
 			{
 				target.Stop();
 				return;
@@ -118,11 +118,11 @@ public class UIElement : MonoBehaviour
 		
 		public bool instantTransition;
 		
-		public TransitionRequest(UIElementState _from, UIElementState _to, bool _instantTansition)
+		public TransitionRequest(UIElementState _from, UIElementState _to, bool _instantTransition)
 		{
 			stateFrom = _from;
 			stateTo = _to;
-			instantTransition = _instantTansition;
+			instantTransition = _instantTransition;
 		}
 	}
 	
