@@ -54,7 +54,7 @@ public class Explosion : MonoBehaviour
 
 	private List<CharlieHatShot> hatsShot;
 
-	private List<Rigidbody> expodedRigidbody;
+	private List<Rigidbody> explodedRigidbody;
 
 	private Shootable.OnShotParameters parameters;
 

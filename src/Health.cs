@@ -82,7 +82,7 @@ public class Health : MonoBehaviour
 	/// </summary>
 	private static List<Health> activeHealthOnScreenScratch;
 
-	private static int futhestHealthCacheCalculatedFrame;
+	private static int furthestHealthCacheCalculatedFrame;
 
 	private static float cachedDistance;
 

@@ -10,7 +10,7 @@ public class HostageZone : MonoBehaviour
 
 	public string actionMessage;
 
-	private bool displayAcitonMessage;
+	private bool displayActionMessage;
 
 	private InfoMessage infoMessage;
 

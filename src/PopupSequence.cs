@@ -44,7 +44,7 @@ public class PopupSequence : MonoBehaviour
 	private GameObject currentPopup;
 
 	//whether the popup has been active since it was spawned on not
-	private bool curremtPopupBeenActive;
+	private bool currentPopupBeenActive;
 
 	//the disabled layer used while waiting to display a popup
 	private int disabledLayer;

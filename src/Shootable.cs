@@ -9,7 +9,7 @@ public partial class Shootable : MonoBehaviour
 	/// combo, triggers explosions and spawns hit effects.
 	/// </summary>
 	public GameObject hitEffect;
-	private float hitEffectFowardOffset;
+	private float hitEffectForwardOffset;
 	public GameObject				screenHitEffect;
 	public GameObject				aliveScreenHitEffect;
 	public AudioClip hitSound;

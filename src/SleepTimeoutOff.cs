@@ -11,7 +11,7 @@ public class SleepTimeoutOff : MonoBehaviour
 	/// <summary>
 	/// Kept to hold the device's previous sleep timeout.
 	/// </summary>
-	private int defaultSleepTimout;
+	private int defaultSleepTimeout;
 
 	void Awake()
 	{

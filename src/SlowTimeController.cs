@@ -26,7 +26,7 @@ public class SlowTimeController : MonoBehaviour
 		}
 	}
 	private float defaultTimeScale;
-	private float initalTimeScale;
+	private float initialTimeScale;
 	private Phase phase;
 	private float inverseBlendTime;
 	private bool initialised;
