@@ -16,10 +16,6 @@ public class InGameAchievement : MonoBehaviour
 	private const string ID_COUNTER = "ID_COUNTER";
 	private const string ID_COLLECTED = "ID_COLLECTED";
 	private const string ID_ACHIEVEMENT_END = "ID_ACHIEVEMENT_END";
-	/// <summary>
-	/// Write and Read take the streams by ref, so the caller's reader or writer moves forward with
-	/// them.
-	/// </summary>
 	private int randomOrderIndex;
 	public AchievementDifficulty difficulty;
 	public AchievementCategory category;
@@ -191,6 +187,10 @@ public class InGameAchievement : MonoBehaviour
 	{
 	}
 
+	/// <summary>
+	/// Write and Read take the streams by ref, so the caller's reader or writer moves forward with
+	/// them.
+	/// </summary>
 	public void Write(ref BinaryWriter writer)
 	{
 	}

@@ -2,12 +2,12 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 
+/// <summary>
+/// Reacts to bullet hits: scales damage, passes it to a parent health, counts accuracy and
+/// combo, triggers explosions and spawns hit effects.
+/// </summary>
 public partial class Shootable : MonoBehaviour
 {
-	/// <summary>
-	/// Reacts to bullet hits: scales damage, passes it to a parent health, counts accuracy and
-	/// combo, triggers explosions and spawns hit effects.
-	/// </summary>
 	public GameObject hitEffect;
 	private float hitEffectForwardOffset;
 	public GameObject				screenHitEffect;

@@ -1,11 +1,11 @@
 using UnityEngine;
 
+/// <summary>
+/// Spawns an object on start, timeout, death, collision, trigger, custom event or shot, with
+/// count and interval control.
+/// </summary>
 public partial class SpawnObject : MonoBehaviour
 {
-	/// <summary>
-	/// Spawns an object on start, timeout, death, collision, trigger, custom event or shot, with
-	/// count and interval control.
-	/// </summary>
 	public GameObject spawnObject;
 	public float delay;
 	public Transform spawnTransform;
