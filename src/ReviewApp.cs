@@ -98,7 +98,7 @@ public class ReviewApp: MonoBehaviour {
 	public void LevelCompleted(){
 
 		// Only record the level if we have been running for 24 hours so we know that we are working accurately
-		if ( ( (float)DateTime.UtcNow.Subtract( launchDate ).TotalHours - firstRanHour) >= hoursBetweenRatingReminder && levelsCompletedSincePrompt < int.MaxValue ){
+		if ( ( CurrentHour() - firstRanHour) >= hoursBetweenRatingReminder && levelsCompletedSincePrompt < int.MaxValue ){
 			levelsCompletedSincePrompt++;
 		}
 	}
@@ -269,7 +269,7 @@ public class ReviewApp: MonoBehaviour {
 
 			// accept the current date as the first run, if we havent done this already
 			if ( firstRanHour == 0 ){
-				firstRanHour						= (float)DateTime.UtcNow.Subtract( launchDate ).TotalHours;
+				firstRanHour						= CurrentHour();
 				// the login screen isn't suitable for this check as it is loaded too early for the work to be completed accurately
 			}
 		}
