@@ -34,7 +34,7 @@ public partial class Shootable : MonoBehaviour
 	protected ComboCounter comboCounter;
 	protected AccuracyCounter accuracyCounter;
 
-	private Health.OnDamagedParameters	damageParameters = new Health.OnDamagedParameters();
+	private Health.OnDamagedParameters	damageParameters;
 	private Health parentHealth = null;
 	
 	private bool solidObject=false;
