@@ -320,10 +320,11 @@ public class UIElementManager : MonoBehaviour
         }
         foreach (UIElement e in tempActiveElements)
         {
+            int activeCount = activeElements.Count;
             ActivateElementCheck(e.selectGroup, hoverData);
             // An element falls back to hover and gets OnMove only when its select group produced
             // no active element.
-            if (activeElements.Count == 0)
+            if (activeElements.Count == activeCount)
             {
                 e.OnMove(hoverData);
                 hoverElements.Add(e);
@@ -353,9 +354,9 @@ public class UIElementManager : MonoBehaviour
 
         if (inputCameras != null && activeElements != null && hoverElements != null)
         {
-            // With no priority layers nothing is dropped. The comparison uses the raw bit value of
-            // the first mask, not a layer index.
-            int minimumPriority = priorityLayers.Length > 0 ? priorityLayers[0].value : int.MinValue;
+            // A priority is a slot of priorityLayers (later slots win), so an element below the
+            // first slot is dropped. With no priority layers nothing is dropped.
+            int minimumPriority = priorityLayers.Length > 0 ? 0 : int.MinValue;
             ignoreInputElements.RemoveAll(e => e.layerPriority < minimumPriority);
 
             activeElements.RemoveAll(e => e.layerPriority < minimumPriority);

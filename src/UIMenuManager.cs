@@ -96,8 +96,12 @@ public class UIMenuManager : MonoBehaviour
 	{
 		if(postLoadMenuSet)
 		{
-			// The current menu is pushed first so that a pop after the load goes back to it.
-			menuStack.Add(defaultMenu);	//Accumulate just like the as the menu stack is likley to have underflowed
+			// The current menu is pushed so that a pop after the load goes back to it; ShowMenu
+			// pushes it when it is left, so it is added here only when it stays.
+			if(postLoadMenu == defaultMenu)
+			{
+				menuStack.Add(defaultMenu);	//Accumulate just like the as the menu stack is likley to have underflowed
+			}
 			
 			ShowMenu(postLoadMenu, StackOptions.Push);
 			

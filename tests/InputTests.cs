@@ -106,6 +106,15 @@ public class InputTests : SceneTest
 		Mouse(0, false);
 		Assert.Equal("Hover", State(button));
 		Assert.Equal(new[] { "down", "canceled", "down", "canceled" }, button.GetComponent<Recorder>().messages);
+
+		// Also with a priority layer set, which an element of the default priority stays above
+		manager.priorityLayers = new LayerMask[] { 1 << 9 };
+		Mouse(0, true);
+		Mouse(5, true);
+		Mouse(5, false);
+		Mouse(0, false);
+		Assert.Equal("Hover", State(button));
+		Assert.Equal(new[] { "down", "canceled", "down", "canceled", "down", "canceled" }, button.GetComponent<Recorder>().messages);
 	}
 
 	[Fact]
