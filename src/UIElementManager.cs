@@ -320,11 +320,10 @@ public class UIElementManager : MonoBehaviour
         }
         foreach (UIElement e in tempActiveElements)
         {
-            int activeCount = activeElements.Count;
             ActivateElementCheck(e.selectGroup, hoverData);
             // An element falls back to hover and gets OnMove only when its select group produced
             // no active element.
-            if (activeElements.Count == activeCount)
+            if (!e.selectGroup.Exists(activeElements.Contains))
             {
                 e.OnMove(hoverData);
                 hoverElements.Add(e);
