@@ -20,13 +20,13 @@ public partial class AnalyticsGamePhase : MonoBehaviour
 	/// <summary>
 	/// Static and instance setters share the same static phase.
 	/// </summary>
-	public static void SetNewPhaseStatic(AnalyticsGamePhase.GamePhase newPhase)
+	public static void SetNewPhaseStatic(GamePhase newPhase)
 	{
 		currentPhase = newPhase;
 		UpdateString();
 	}
 	
-	public void SetNewPhase(AnalyticsGamePhase.GamePhase newPhase)
+	public void SetNewPhase(GamePhase newPhase)
 	{
 		currentPhase = newPhase;
 		UpdateString();

@@ -45,7 +45,7 @@ public class AnalyticsHelper
 		initialised = true;		
 	}
 
-	public static void ReportMissionEvent(int sceneIndex, AnalyticsHelper.Condition condition)
+	public static void ReportMissionEvent(int sceneIndex, Condition condition)
 	{
 		ConfigLevelData configLevelData = ConfigLevelManager.Instance.GetLevel(sceneIndex);
 		// A scene index with no level data sends no event.

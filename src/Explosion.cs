@@ -46,7 +46,7 @@ public class Explosion : MonoBehaviour
 
 	private bool countTowardAccuracy;
 
-	public Explosion.ExplosionAccuracyTallyType accuracyTallyType;
+	public ExplosionAccuracyTallyType accuracyTallyType;
 
 	private Dictionary<Health, Shootable> shotObjects;
 

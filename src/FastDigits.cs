@@ -12,7 +12,7 @@ public class FastDigits : MonoBehaviour
 		Right
 	}
 
-	public FastDigits.DigitAlignment alignment;
+	public DigitAlignment alignment;
 
 	public bool resetOnLevelLoad;
 

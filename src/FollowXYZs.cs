@@ -43,7 +43,7 @@ public class FollowXYZs : MonoBehaviour
 
 	public bool useMinMax;
 
-	public FollowXYZs.FollowWhen followWhen;
+	public FollowWhen followWhen;
 	
 	public bool debugFollowXYZ;
 

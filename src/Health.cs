@@ -29,7 +29,7 @@ public class Health : MonoBehaviour
 
 	public class OnDamagedParameters
 	{
-		public Health.DamageType damageType;
+		public DamageType damageType;
 
 		public bool killed;
 
@@ -118,7 +118,7 @@ public class Health : MonoBehaviour
 
 	public float regenerationRate;
 
-	public Health.DeathOptions deathOption;
+	public DeathOptions deathOption;
 
 	public GameObject[] killListeners;
 
@@ -179,7 +179,7 @@ public class Health : MonoBehaviour
 	{
 	}
 
-	public void DamageHealth(Health.OnDamagedParameters parameters)
+	public void DamageHealth(OnDamagedParameters parameters)
 	{
 	}
 

@@ -34,9 +34,9 @@ public class HelpTapMe : MonoBehaviour
 	/// </summary>
 	private static float lastTimeEvent;
 
-	public HelpTapMe.DisplayEvents showWhen;
+	public DisplayEvents showWhen;
 
-	public HelpTapMe.DisplayEvents hideWhen;
+	public DisplayEvents hideWhen;
 
 	private void Start()
 	{

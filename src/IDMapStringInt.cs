@@ -18,7 +18,7 @@ public class IDMapStringInt : MonoBehaviour
 
 	public string identifier;
 
-	public IDMapStringInt.IDMapEntry[] achievementIDMap;
+	public IDMapEntry[] achievementIDMap;
 
 	public Dictionary<string, int> achievementGameToAchievementID;
 

@@ -17,7 +17,7 @@ public class IDMapStringString : MonoBehaviour
 
 	public string indentifier;
 
-	public IDMapStringString.IDMapEntry[] achievementIDMap;
+	public IDMapEntry[] achievementIDMap;
 
 	public Dictionary<string, string> achievementGameToAchievementID;
 

@@ -44,14 +44,14 @@ public class InGameAchievementAwarder : MonoBehaviour
 
 	public string achievementID;
 
-	public InGameAchievementAwarder.AwardWhen awardWhen;
+	public AwardWhen awardWhen;
 
-	public InGameAchievementAwarder.BreakChainWhen breakChainWhen;
+	public BreakChainWhen breakChainWhen;
 
 	/// <summary>
 	/// Uses AwardWhen, so activation can be tied to the same events as awarding.
 	/// </summary>
-	public InGameAchievementAwarder.AwardWhen activateAchievement;
+	public AwardWhen activateAchievement;
 
 	public int achievementValue;
 

@@ -236,7 +236,7 @@ public class ReviewApp: MonoBehaviour {
 
 			lastVersion								= SaveLoad.GetString( ID_LAST_VERSION, lastVersion );
 			ratedVersions							= StringUtils.CommaSeparatedValuesToList( SaveLoad.GetString( ID_RATED_VERSIONS, "" ), StringUtils.CommaSeparatedSplitMethod.SplitMethod.String );
-			rateState								= (ReviewApp.RateState)SaveLoad.GetInt( ID_RATE_STATE, (int)RateState.VersionNotYetRated );
+			rateState								= (RateState)SaveLoad.GetInt( ID_RATE_STATE, (int)RateState.VersionNotYetRated );
 			firstRanHour							= SaveLoad.GetFloat( ID_RATE_FIRST_HOUR, firstRanHour );
 
 			// attempt to fix situations where the save is corrupt and the data is resetting ( not totally correct, but should help )

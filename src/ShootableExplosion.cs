@@ -5,7 +5,7 @@ public partial class Shootable : MonoBehaviour
 	private OnShotParameters delayedExplosionParameters;
 
 	// Sets off this object's explosion, if it has one, with the shot's spray and weapon
-	void AttemptExplode( Vector3 position, Shootable.OnShotParameters parameters, int sprayID, PlayerGun.WeaponType weaponType )
+	void AttemptExplode( Vector3 position, OnShotParameters parameters, int sprayID, PlayerGun.WeaponType weaponType )
 	{
 		Explosion explosion = GetComponent<Explosion>();
 		if ( explosion == null ){

@@ -128,7 +128,7 @@ public class UIMenu : MonoBehaviour
 				//if we are switching backgorunds dont deactivate 
 				//(as there is a race condition to activate if this updates first and activates everything)
 				if(animationComponent != null && !animationComponent.isPlaying && this != menuManager.backgroundMenu 
-					&& animationComponent[ menuManager.defaultTransitionType.ToString() + "." + UIMenu.UIMenuTransition.Direction.Off.ToString() ].normalizedTime >= 1 )
+					&& animationComponent[ menuManager.defaultTransitionType.ToString() + "." + UIMenuTransition.Direction.Off.ToString() ].normalizedTime >= 1 )
 				{
 					gameObject.SetActiveRecursively(false);
 				}
