@@ -183,7 +183,7 @@ public class InGameAchievement : MonoBehaviour
 	{
 	}
 
-	public void DeleteSaveData(string playerID, string deviceID,  bool playerIDAuthenticed)
+	public void DeleteSaveData(string playerID, string deviceID,  bool playerIDAuthenticated)
 	{
 	}
 

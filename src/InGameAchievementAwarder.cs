@@ -105,11 +105,11 @@ public class InGameAchievementAwarder : MonoBehaviour
 	{
 	}
 
-	private void OnShot(Shootable.OnShotParameters parmeters)
+	private void OnShot(Shootable.OnShotParameters parameters)
 	{
 	}
 
-	private void OnDamaged(Health.OnDamagedParameters parmeters)
+	private void OnDamaged(Health.OnDamagedParameters parameters)
 	{
 	}
 

@@ -228,7 +228,7 @@ public class ReviewApp: MonoBehaviour {
 	}
 
 
-	public void Load( string playerID, string deviceID, bool playerIDAuthenticed ){
+	public void Load( string playerID, string deviceID, bool playerIDAuthenticated ){
 		SaveLoad.LoadResult result = SaveLoad.LoadCRCWithBackup( saveFileName, out loadedCRC, ID_REVIEW_APP_END );
 
 		if ( result == SaveLoad.LoadResult.LoadSuccess ){
@@ -283,7 +283,7 @@ public class ReviewApp: MonoBehaviour {
 		levelsCompletedSincePrompt					= int.MaxValue;
 	}
 	
-	public void Save( string playerID, string deviceID, bool playerIDAuthenticed ){
+	public void Save( string playerID, string deviceID, bool playerIDAuthenticated ){
 		KeyValueCollection collection					= new KeyValueCollection();
 		
 		collection.Add( ID_LAST_VERSION, lastVersion );
@@ -299,7 +299,7 @@ public class ReviewApp: MonoBehaviour {
 		InfoBox.Log("rating", "rating saved with CRC " + crc );
 	}
 
-	public void DeleteSaveData( string playerID, string deviceID, bool playerIDAuthenticed ){
+	public void DeleteSaveData( string playerID, string deviceID, bool playerIDAuthenticated ){
 		SaveLoad.WipeData( saveFileName, true );
 	}
 

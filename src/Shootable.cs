@@ -109,7 +109,7 @@ public partial class Shootable : MonoBehaviour
 	
 	public class OnShotParameters
 	{
-		public float disatance;
+		public float distance;
 		public float damage;
 		
 		public bool countAccuracy;
@@ -137,9 +137,9 @@ public partial class Shootable : MonoBehaviour
 
 		if ( solidObject == true ){
 			// Position is read twice in a row, so this distance is always 0 as written.
-			parameters.disatance = Vector3.Distance(oldPosition, transform.position);
+			parameters.distance = Vector3.Distance(oldPosition, transform.position);
 		} else {
-			parameters.disatance = 0.0f;
+			parameters.distance = 0.0f;
 		}
 		
 		if( parameters.damage < 0 ) {

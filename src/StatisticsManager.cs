@@ -62,7 +62,7 @@ public class StatisticsManager : MonoBehaviour
 	}
 
 	// Save Counters
-	public void Save( string playerID, string deviceID, bool playerIDAuthenticed )
+	public void Save( string playerID, string deviceID, bool playerIDAuthenticated )
 	{
 		KeyValueCollection collection	= new KeyValueCollection();
 
@@ -76,7 +76,7 @@ public class StatisticsManager : MonoBehaviour
 	}
 
 	// Load in values from the load buffer json
-	public void Load( string playerID, string deviceID, bool playerIDAuthenticed )
+	public void Load( string playerID, string deviceID, bool playerIDAuthenticated )
 	{
 		SaveLoad.LoadResult result	= SaveLoad.LoadCRCWithBackup( saveFileName, out loadedCRC, ID_STATS_MANAGER_END );
 
@@ -94,18 +94,18 @@ public class StatisticsManager : MonoBehaviour
 	}
 	
 	// Load data.. just force the counter into the highest possibility
-	public void LoadMerge( string playerID, string deviceID, bool playerIDAuthenticed )
+	public void LoadMerge( string playerID, string deviceID, bool playerIDAuthenticated )
 	{
 
 		
-		Save(playerID, deviceID, playerIDAuthenticed);
+		Save(playerID, deviceID, playerIDAuthenticated);
 	}
 
-	public void AttemptLoadMerge( string playerID, string deviceID, bool playerIDAuthenticed, bool mergeLoad ){
+	public void AttemptLoadMerge( string playerID, string deviceID, bool playerIDAuthenticated, bool mergeLoad ){
 
 	}
 
-	public void DeleteSaveData( string playerID, string deviceID, bool playerIDAuthenticed ){
+	public void DeleteSaveData( string playerID, string deviceID, bool playerIDAuthenticated ){
 		SaveLoad.WipeData( saveFileName, true );
 	}
 }
