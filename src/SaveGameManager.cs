@@ -138,7 +138,7 @@ public class SaveGameManager : MonoBehaviour {
 		if( onCloudSyncKeyValueEvent != null ) {
 			foreach( object objectKey in changedKeys ) {
 				string key		= (string)objectKey;
-				Debug.Log("SaveGameManager onKeyValueStoreDidChange - " + key.ToString());
+				Debug.Log("SaveGameManager onKeyValueStoreDidChange - " + key);
 
 				if ( onCloudSyncKeyValueEvent.ContainsKey( key ) == true ){
 					Trigger( onCloudSyncKeyValueEvent[ key ], true );
